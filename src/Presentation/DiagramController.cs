@@ -10,7 +10,6 @@ using Nevron.Dom;
 using Nevron.GraphicsCore;
 using ImageEditor.Infrastructure;
 using ImageEditor.Model;
-using ImageEditor.Presentation.ViewModels;
 using ImageEditor.Properties;
 using Size = System.Drawing.Size;
 

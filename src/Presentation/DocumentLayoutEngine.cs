@@ -128,7 +128,7 @@ namespace ImageEditor.Presentation {
 
         private void CalculateImageBounds() {
             // The image is shifted right by the legend width when the legend is on the left.
-            float left = (layoutOptions.ShowLegend && (layoutOptions.LegendHorizontalPosition == LayoutLegendHorizontalPostion.Left)) ? legendWidth : 0;
+            float left = (layoutOptions.ShowLegend && (layoutOptions.LegendHorizontalPosition == LayoutHorizontalPosition.Left)) ? legendWidth : 0;
             // Caption and description heights lie above the image only when their position is not
             // Bottom.
             float captionTopOffset = (layoutOptions.CaptionVerticalPosition == LayoutVerticalPosition.Bottom) ? 0 : (captionHeight);
@@ -160,7 +160,7 @@ namespace ImageEditor.Presentation {
                 return;
             }
             // A right-hand legend starts where the image ends.
-            float left = (layoutOptions.LegendHorizontalPosition == LayoutLegendHorizontalPostion.Left) ? 0 : imageWidth;
+            float left = (layoutOptions.LegendHorizontalPosition == LayoutHorizontalPosition.Left) ? 0 : imageWidth;
             float captionTopOffset = (layoutOptions.CaptionVerticalPosition == LayoutVerticalPosition.Bottom) ? 0 : (captionHeight);
             float descriptionTopOffset = (layoutOptions.DescriptionVerticalPosition == LayoutVerticalPosition.Bottom) ? 0 : (descriptionHeight);
             LegendBounds = new Bounds(new PointF(left, captionTopOffset + descriptionTopOffset), new PointF(left + layoutOptions.LegendWidth, captionTopOffset + descriptionTopOffset + imageHeight));

@@ -6,7 +6,6 @@ namespace ImageEditor.Presentation
 
     using ImageEditor.Infrastructure;
     using System.Windows.Forms;
-    using ImageEditor.Model.Exceptions;
 
 
     #endregion using directives

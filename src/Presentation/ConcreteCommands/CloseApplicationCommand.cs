@@ -2,8 +2,6 @@
 
 using System.Windows.Forms;
 using AppCore.Commands;
-using ImageEditor.Presentation.ViewModels;
-using ImageEditor.Presentation.Views;
 
 #endregion
 
