@@ -1,0 +1,9 @@
+using Xunit;
+
+namespace ImageEditor.Tests
+{
+    [CollectionDefinition("UI", DisableParallelization = true)]
+    public class UiCollection
+    {
+    }
+}
