@@ -39,9 +39,10 @@ namespace ImageEditor.Infrastructure
 						using (stream = new MemoryStream())
 						{
 							zipper.LoadFromZip(STR_BackgroundImageFileName, null, stream);
-							// The stream is disposed right after this call, yet GDI+ needs the
-							// stream to stay open for as long as the image lives.
-							document.BackgroundImage = Image.FromStream(stream);
+							// GDI+ needs the stream for as long as the image lives, so a copy is
+							// kept that does not depend on the stream, which is disposed below.
+							using (Image image = Image.FromStream(stream))
+								document.BackgroundImage = new Bitmap(image);
 						} // using (stream = new MemoryStream())
 					} // if (zipper.ContainsFile(STR_BackgroundImageFileName) == true)
 				} // using (Zipper zipper = new Zipper(fileName))
@@ -78,24 +79,26 @@ namespace ImageEditor.Infrastructure
 					const string STR_MimeType = null;
 
 					DocumentWriter.Write(document, documentStream);
+					// The archive reads an added stream from its current position.
+					documentStream.Position = 0;
 					zipper.AddToZip(STR_DocumentFileName, STR_MimeType, documentStream);
 
 					Stream backgroundImageStream = null;
 
 					// The picture is written only when it is marked as changed. The flag is
-					// cleared at once, even though SaveZip may still fail afterwards.
+					// cleared only after SaveZip has succeeded.
 					if (document.NeedToSaveBackgroundImage == true && document.BackgroundImage != null)
 					{
 						backgroundImageStream = new MemoryStream();
 						ImageHelper.SaveToStream(document.BackgroundImage, backgroundImageStream);
+						backgroundImageStream.Position = 0;
 						zipper.AddToZip(STR_BackgroundImageFileName, STR_MimeType, backgroundImageStream);
-						
-						document.NeedToSaveBackgroundImage = false;
 					}
 
 					try
 					{
 						zipper.SaveZip();
+						document.NeedToSaveBackgroundImage = false;
 					}
 					catch (ZipperException x)
 					{

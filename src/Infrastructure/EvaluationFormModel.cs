@@ -378,7 +378,7 @@ namespace ImageEditor.Infrastructure
                         this.CanContinueEvaluation = (this.waitPeriod == 0);
                         this.EvaluationPeriodMessage = String.Format(
                             LicenseResource.AvailableEvaluationDays,
-                            this.EvaluationMonitor.DaysInUse,
+                            this.DaysLeftInExtendedEvaluationPeriod,
                             this.ExtendedEvaluationPeriod);
 
                         this.evaluationTimer.Start();
@@ -388,8 +388,8 @@ namespace ImageEditor.Infrastructure
                         this.CanContinueEvaluation = true;
                         this.EvaluationPeriodMessage = String.Format(
                             LicenseResource.AvailableEvaluationDays,
-                            this.EvaluationMonitor.DaysInUse,
-                            this.ExtendedEvaluationPeriod);
+                            this.DaysLeftInEvaluationPeriod,
+                            this.EvaluationPeriod);
                     }
                 }
             }

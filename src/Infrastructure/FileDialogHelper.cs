@@ -6,9 +6,7 @@ namespace ImageEditor.Infrastructure
     using System.IO;
     using System.Windows.Forms;
     using System.Drawing.Drawing2D;
-    using Nevron.Diagram.WinForms;
     using Nevron.Diagram;
-    using Nevron.Diagram.SVG;
     using ImageEditor.Properties;
     #endregion //Class Declaration
 

@@ -1,7 +1,7 @@
 namespace ImageEditor.Infrastructure {
     using System;
     using System.IO;
-    using Ionic.Utils.Zip;
+    using Ionic.Zip;
     
     /// <summary>
     /// Provides basic CRUD operations for the ZIP archives stored either in memory or on disk.
@@ -39,7 +39,7 @@ namespace ImageEditor.Infrastructure {
             // SaveZip() until FileName is set or a name is passed.
             if (string.IsNullOrEmpty(this.FileName)) {
                 this.zipStream = new MemoryStream();
-                this.zipfile = new ZipFile(this.zipStream);
+                this.zipfile = new ZipFile();
                 this.isInMemory = true;
             }
             else {
@@ -86,9 +86,9 @@ namespace ImageEditor.Infrastructure {
 
             // A null directory means the archive root. Surrounding whitespace and then backslashes
             // are stripped, so " \img\ " becomes "img". Forward slashes are left as they are.
-            this.zipfile.UpdateFileStream(fileName, directoryName == null
+            this.zipfile.UpdateEntry(Path.Combine(directoryName == null
                 ? string.Empty
-                : directoryName.Trim().Trim(new[] { '\\' }), inputStream);
+                : directoryName.Trim().Trim(new[] { '\\' }), fileName), inputStream);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace ImageEditor.Infrastructure {
                 : Path.Combine(directoryName, fileName);
 
             try {
-                this.zipfile.Extract(pathName, outputStream);
+                this.zipfile[pathName].Extract(outputStream);
                 // The output is rewound so the caller can read the extracted data from the start.
                 // This requires a seekable stream.
                 outputStream.Position = 0;

@@ -31,15 +31,13 @@ namespace ImageEditor.Model
         }
 
         /// <summary>
-        /// Only one end is cleared per call; when both ends reference the same shape, only the
-        /// start is detached.
+        /// Every end that references the shape is detached.
         /// </summary>
         public void DisconnectFromShape(Guid id)
         {
             if (this.StartShapeId == id)
             {
                 this.StartShapeId = Guid.Empty;
-                return;
             }
 
             if (this.EndShapeId == id)

@@ -173,11 +173,10 @@ namespace ImageEditor.Presentation
                 return false;
             }
 
-            if (dialogResult == DialogResult.Yes)
+            // If the save dialog is dismissed or the save fails, the document stays open.
+            if (dialogResult == DialogResult.Yes && !this.SaveDocument())
             {
-                // If the save dialog is dismissed or the save fails, the document is still closed
-                // below and unsaved changes are lost.
-                this.SaveDocument();
+                return false;
             }
 
             if (this.DocumentView != null)
@@ -252,10 +251,9 @@ namespace ImageEditor.Presentation
         /// </summary>
         public void NewDocumentFromClipboard()
         {
-            if (this.DoBeforeCreateNewDocument())
+            // Without an image on the clipboard the open document stays.
+            if (this.CanCreateNewDocumentFromClipboard() && this.DoBeforeCreateNewDocument())
             {
-                // Null when the clipboard holds no usable image, in which case no document is
-                // created, even though the old one has already been closed.
                 Image emfImage = EditorClipboard.GetImageFromClipboard();
                 if (emfImage != null)
                 {
@@ -280,11 +278,12 @@ namespace ImageEditor.Presentation
         /// <summary>
         /// Saves the document.
         /// </summary>
-        public void SaveDocument()
+        /// <returns>A value indicating whether the document was saved.</returns>
+        public bool SaveDocument()
         {
             if (this.CurrentDocument == null)
             {
-                return;
+                return true;
             }
                         
             // A document with no file name yet asks for a location; an empty answer aborts the
@@ -296,7 +295,7 @@ namespace ImageEditor.Presentation
 
             if (string.IsNullOrEmpty(this.CurrentDocument.FileName))
             {
-                return;
+                return false;
             }
 
             // Edits on the diagram are copied into the document before saving; without this the
@@ -310,7 +309,10 @@ namespace ImageEditor.Presentation
             catch (RepositoryException)
             {
                 GiveErrorMessage(string.Format(Properties.Resources.ErrorWhileSavingFile, this.CurrentDocument.FileName));
+                return false;
             }
+
+            return true;
         }
 
         /// <summary>
@@ -359,7 +361,7 @@ namespace ImageEditor.Presentation
         {
             // The help file is expected in a help folder next to the executable; Process.Start
             // opens it with the program registered for .chm files.
-            string helpFile = Path.GetDirectoryName(Application.ExecutablePath) + "\\help\\manual.chm";
+            string helpFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "help", "manual.chm");
             Process helpFileStarter = new Process();
             helpFileStarter.StartInfo.FileName = helpFile;
             helpFileStarter.Start();

@@ -286,7 +286,7 @@ namespace ImageEditor.Presentation
       var showLegend = PrintDocumentLayoutOptions.ShowLegend;
 
       // A partial export turns the caption, description and legend off only for this copy; the
-      // shared options are restored afterwards. An exception from the copy would skip the restore.
+      // shared options are restored afterwards, also when the copy throws.
       if (!exportFull)
       {
         PrintDocumentLayoutOptions.ShowCaption = false;
@@ -294,15 +294,20 @@ namespace ImageEditor.Presentation
         PrintDocumentLayoutOptions.ShowLegend = false;
       }
 
-      NImageExporter imageExporter = CreateImageExporter(PrintDocumentTextOptions, PrintDocumentLayoutOptions);
-
-      imageExporter.CopyToClipboard();
-
-      if (!exportFull)
+      try
       {
-        PrintDocumentLayoutOptions.ShowCaption = showCaption;
-        PrintDocumentLayoutOptions.ShowDescription = showDescription;
-        PrintDocumentLayoutOptions.ShowLegend = showLegend;
+        NImageExporter imageExporter = CreateImageExporter(PrintDocumentTextOptions, PrintDocumentLayoutOptions);
+
+        imageExporter.CopyToClipboard();
+      }
+      finally
+      {
+        if (!exportFull)
+        {
+          PrintDocumentLayoutOptions.ShowCaption = showCaption;
+          PrintDocumentLayoutOptions.ShowDescription = showDescription;
+          PrintDocumentLayoutOptions.ShowLegend = showLegend;
+        }
       }
     }
 
@@ -359,12 +364,6 @@ namespace ImageEditor.Presentation
       ActiveDocument.EventSinkService.NodeMouseUp += EventSinkService_NodeMouseUp;
 
       ActiveDocument.EndInit();
-
-      // The document is disposed right after its event handlers are attached.
-      if (ActiveDocument != null)
-      {
-        ActiveDocument.Dispose();
-      }
     }
 
     internal void SetColor(ColorCombination colorCombination)

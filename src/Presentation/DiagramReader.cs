@@ -75,8 +75,6 @@ namespace ImageEditor.Presentation
 
         static void ReadNumberedLabel(Nevron.Diagram.NEllipseShape item, Document domainDocument)
         {
-            // Looks up by the shape's UniqueId, but a new label below is created with a fresh Guid
-            // rather than that id, so the next read will not find it and will add it again.
             var model = domainDocument.NumberedLabels.SingleOrDefault(x => x.Id == item.UniqueId);
             var bounds = new Bounds(new System.Drawing.PointF(item.Bounds.X, item.Bounds.Y),
                                     new System.Drawing.PointF(item.Bounds.RightBottom.X, item.Bounds.RightBottom.Y));
@@ -88,9 +86,7 @@ namespace ImageEditor.Presentation
             }
             else
             {
-                // Uses the constructor that generates a new id, unlike arrows and text items,
-                // which keep the shape id.
-                domainDocument.NumberedLabels.Add(new NumberedLabel(bounds) { Style = style });
+                domainDocument.NumberedLabels.Add(new NumberedLabel(item.UniqueId, bounds) { Style = style });
             }
         }
 

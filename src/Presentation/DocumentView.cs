@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Nevron.Diagram;
-using Nevron.Diagram.Shapes;
 
 namespace ImageEditor.Presentation
 {

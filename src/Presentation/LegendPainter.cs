@@ -1,5 +1,4 @@
 using System;
-using Nevron.Collections;
 using Nevron.Diagram;
 using Nevron.Diagram.DataStructures;
 using Nevron.Diagram.Filters;
@@ -7,7 +6,6 @@ using Nevron.Diagram.Layout;
 using Nevron.Diagram.Batches;
 using ImageEditor.Model;
 using Nevron.Dom;
-using Nevron.Serialization;
 using System.Drawing;
 using Nevron.GraphicsCore;
 

@@ -2,7 +2,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using Nevron.Dom;
 using Nevron.Diagram;
-using Nevron.Filters;
 using Nevron.GraphicsCore;
 
 namespace ImageEditor.Presentation

@@ -1,0 +1,67 @@
+using System.Windows.Forms;
+
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+
+namespace AppCore.Commands
+{
+    /// <summary>
+    /// CommandExecutor specialized for DevExpress bar button items.
+    /// </summary>
+    internal sealed class DXBarButtomItemCommandExecutor : AbstractCommandExecutor
+    {
+        #region Public Methods
+
+        public override void Check(object item, bool isChecked)
+        {
+            BarButtonItem barItem = (BarButtonItem)item;
+            barItem.Down = isChecked;
+        }
+
+        public override void Enable(object item, bool isEnabled)
+        {
+            BarButtonItem barItem = (BarButtonItem)item;
+            barItem.Enabled = isEnabled;
+        }
+
+        public override void InstanceAdded(object visualControl, ICommand command, ICommandManager manager)
+        {
+            BarButtonItem barItem = (BarButtonItem)visualControl;
+            barItem.ItemClick += ItemClick; // hook the event
+
+            base.InstanceAdded(visualControl, command, manager);
+
+            barItem.Caption = command.Title;
+            // Only the first shortcut is used; None leaves the item's existing shortcut untouched.
+            if (command.Shortcuts[0] != Shortcut.None)
+            {
+                barItem.ItemShortcut = new BarShortcut(command.Shortcuts[0]);
+            }
+
+            // setup the tooltip on "mouse over"
+            SuperToolTipSetupArgs sa = new SuperToolTipSetupArgs();
+            sa.Title.Text = command.HintHeader;
+            sa.Contents.Text = command.HintBody;
+            sa.Footer.Text = command.HintFooter;
+
+            barItem.SuperTip = new SuperToolTip();
+            barItem.SuperTip.Setup(sa);
+        }
+
+        #endregion // Public Methods
+
+        #region Private Methods
+
+        /// <summary>
+        /// Handles the ItemClick event.
+        /// </summary>
+        /// <param name="sender">The sender.</param>
+        /// <param name="e">The event arguments.</param>
+        private void ItemClick(object sender, ItemClickEventArgs e)
+        {
+            GetCommandForInstance(e.Item).Execute();
+        }
+
+        #endregion // Private Methods
+    }
+}

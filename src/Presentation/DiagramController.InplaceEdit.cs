@@ -1,0 +1,21 @@
+using Nevron.Diagram;
+
+namespace ImageEditor.Presentation
+{
+  internal partial class DiagramController
+  {
+    #region Private Methods
+
+
+    /// <summary>
+    /// Opens in-place text editing on the shape in the view; the typed text is written to the shape
+    /// when editing ends.
+    /// </summary>
+    private void StartInplaceEdit(NShape shape)
+    {
+      ActiveView.BeginInplaceEdit(shape);
+    }
+
+    #endregion Private Methods
+  }
+}

@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AppCore.Commands;
+using ImageEditor.Infrastructure;
+using ImageEditor.Model;
+using ImageEditor.Presentation;
+using ImageEditor.Presentation.ConcreteCommands;
+using Nevron.Diagram;
+using Xunit;
+
+namespace ImageEditor.Tests
+{
+    /// <summary>
+    /// The properties panel, Sluiten and the arrow and close commands, on a document opened the
+    /// way Bestand > Nieuw does it.
+    /// </summary>
+    [Collection("UI")]
+    public class EditingTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "editing-tests-" + Guid.NewGuid().ToString("N"));
+        private readonly Form mainForm = new Form { Size = new Size(1000, 700) };
+        private readonly ApplicationController controller;
+
+        public EditingTests()
+        {
+            Directory.CreateDirectory(folder);
+            controller = new ApplicationController(mainForm, new CommandLineArgumentsParser(new string[0]), new FakeUserSession(), new FakeLicenseFormsFactory());
+            mainForm.Show();
+        }
+
+        public void Dispose()
+        {
+            using (new DialogAnswerer(DialogResult.No))
+            {
+                mainForm.Close();
+            }
+
+            mainForm.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void PanelEditsReachDocumentPictureAndSavedFile()
+        {
+            DiagramController diagram = OpenNewDocument();
+            diagram.AddNumberedLabel();
+            diagram.AddNumberedLabel();
+            Document document = controller.CurrentDocument;
+            NumberedLabel first = document.NumberedLabels[0];
+            Control panel = controller.DocumentView.Controls.Find("guiCaptionTextEdit", true).Single().Parent;
+            var grid = Find<DataGridView>(panel, "guiNumberedLabelsDataGridView");
+
+            Find<DevExpress.XtraEditors.TextEdit>(panel, "guiCaptionTextEdit").EditValue = "Titel";
+            Find<DevExpress.XtraEditors.MemoEdit>(panel, "guiDescriptionMemoEdit").EditValue = "Omschrijving";
+            grid.Rows[0].Cells["guiTextColumn"].Value = "Eerste";
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Find<DevExpress.XtraEditors.SimpleButton>(panel, "guiMoveUpSimpleButton").PerformClick();
+            Find<DevExpress.XtraEditors.LookUpEdit>(panel, "guiNumberingTypeLookUpEdit").EditValue = NumberedLabelNumberingType.UpperAlpha;
+
+            Assert.Equal("Titel", document.Caption);
+            Assert.Equal("Omschrijving", document.Description);
+            Assert.Equal("Eerste", first.Text);
+            Assert.Same(first, document.NumberedLabels[1]);
+            Assert.Equal(NumberedLabelNumberingType.UpperAlpha, document.NumberedLabelsNumberingType);
+            Assert.Equal("B", grid.Rows[1].Cells["guiNumberColumn"].FormattedValue);
+            Assert.Equal(new[] { "A", "B" }, document.NumberedLabels.Select(l => ShapeText(diagram, l.Id)));
+
+            document.FileName = Path.Combine(folder, "panel.mif");
+            Assert.True(controller.SaveDocument());
+            using (Document saved = DocumentRepository.Load(document.FileName))
+            {
+                Assert.Equal("Titel", saved.Caption);
+                Assert.Equal("Omschrijving", saved.Description);
+                Assert.Equal(NumberedLabelNumberingType.UpperAlpha, saved.NumberedLabelsNumberingType);
+                Assert.Equal(new[] { null, "Eerste" }, saved.NumberedLabels.Select(l => l.Text));
+                Assert.Equal(first.Id, saved.NumberedLabels[1].Id);
+            }
+        }
+
+        [Fact]
+        public void MoveButtonsKeepActingOnTheMovedLabel()
+        {
+            DiagramController diagram = OpenNewDocument();
+            diagram.AddNumberedLabel();
+            diagram.AddNumberedLabel();
+            diagram.AddNumberedLabel();
+            NumberedLabel first = controller.CurrentDocument.NumberedLabels[0];
+            Control panel = controller.DocumentView.Controls.Find("guiCaptionTextEdit", true).Single().Parent;
+            var grid = Find<DataGridView>(panel, "guiNumberedLabelsDataGridView");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            Console.Error.WriteLine("DBG rows " + grid.Rows.Count + " pos " + controller.DocumentViewModel.PropertiesViewModel.NumberedLabelViewModel.NumberedLabelItems.Position);
+            Find<DevExpress.XtraEditors.SimpleButton>(panel, "guiMoveUpSimpleButton").PerformClick();
+            Console.Error.WriteLine("DBG rows " + grid.Rows.Count + " pos " + controller.DocumentViewModel.PropertiesViewModel.NumberedLabelViewModel.NumberedLabelItems.Position);
+            Find<DevExpress.XtraEditors.SimpleButton>(panel, "guiMoveUpSimpleButton").PerformClick();
+            Assert.Same(first, controller.CurrentDocument.NumberedLabels[2]);
+            Assert.Equal("3", ShapeText(diagram, first.Id));
+
+            Find<DevExpress.XtraEditors.SimpleButton>(panel, "guiMoveDownSimpleButton").PerformClick();
+            Assert.Same(first, controller.CurrentDocument.NumberedLabels[1]);
+            Assert.Same(first, grid.CurrentRow.DataBoundItem);
+        }
+
+        /// <summary>
+        /// Sluiten asks to save; the document goes only when it was saved or the user said No.
+        /// </summary>
+        [Theory]
+        [InlineData(false, true, DialogResult.No)]
+        [InlineData(false, false, DialogResult.Cancel)]
+        [InlineData(false, false, DialogResult.Yes, DialogResult.Cancel)]
+        [InlineData(true, false, DialogResult.Yes, DialogResult.OK)]
+        [InlineData(true, true, DialogResult.Yes)]
+        public void CloseDocumentAsksToSave(bool hasFileName, bool closes, params DialogResult[] answers)
+        {
+            OpenNewDocument();
+            Document document = controller.CurrentDocument;
+            DocumentView view = controller.DocumentView;
+            // With a file name in a folder that is missing, the save fails after the Yes.
+            string fileName = Path.Combine(folder, closes ? "closed.mif" : Path.Combine("missing", "closed.mif"));
+            document.FileName = hasFileName ? fileName : null;
+
+            bool closed;
+            using (var answerer = new DialogAnswerer(answers))
+            {
+                closed = controller.CloseDocument();
+                Assert.Equal(answers.Length, answerer.Answered);
+            }
+
+            Assert.Equal(closes, closed);
+            Assert.Equal(closes ? null : document, controller.CurrentDocument);
+            Assert.Equal(!closes, mainForm.Controls.Contains(view));
+            Assert.Equal(closes && hasFileName, File.Exists(fileName));
+        }
+
+        [Fact]
+        public void ArrowAndCloseCommandsFollowTheOpenDocument()
+        {
+            var manager = new CommandManager();
+            var addArrow = new AddArrowCommand("cmdAddArrow", "&Pijl", "", "", "", Shortcut.Ctrl2, controller);
+            var close = new CloseDocumentCommand("cmdCloseDocument", "&Sluiten", "", "", "", Shortcut.CtrlF4, controller);
+            manager.AddCommand(addArrow);
+            manager.AddCommand(close);
+
+            addArrow.ProcessUpdates(manager);
+            close.ProcessUpdates(manager);
+            Assert.False(addArrow.Enabled);
+            Assert.False(close.Enabled);
+
+            OpenNewDocument();
+            addArrow.ProcessUpdates(manager);
+            close.ProcessUpdates(manager);
+            Assert.True(addArrow.Enabled);
+            Assert.True(close.Enabled);
+
+            using (new DialogAnswerer(DialogResult.No))
+            {
+                close.Execute();
+            }
+
+            Assert.Null(controller.CurrentDocument);
+            addArrow.ProcessUpdates(manager);
+            close.ProcessUpdates(manager);
+            Assert.False(addArrow.Enabled);
+            Assert.False(close.Enabled);
+        }
+
+        /// <summary>
+        /// Creates a document on a new picture as Bestand > Nieuw does, cancelling the image
+        /// options dialog so that the picture is used as it is.
+        /// </summary>
+        private DiagramController OpenNewDocument()
+        {
+            string imageFile = Path.Combine(folder, "picture.png");
+            using (var bitmap = new Bitmap(400, 300))
+            {
+                bitmap.Save(imageFile, System.Drawing.Imaging.ImageFormat.Png);
+            }
+
+            using (new DialogAnswerer(DialogResult.Cancel))
+            {
+                controller.NewDocument(imageFile);
+            }
+
+            return controller.DocumentViewModel.DiagramController;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static string ShapeText(DiagramController diagram, Guid id)
+        {
+            return (diagram.ActiveDocument.ActiveLayer.GetChildFromUniqueId(id) as NShape).Labels.DefaultLabel.Text;
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs that open while it lives, in turn, with the given results;
+        /// one more dialog than expected is cancelled so that a test cannot hang on it.
+        /// </summary>
+        private sealed class DialogAnswerer : IDisposable
+        {
+            private readonly Queue<DialogResult> answers;
+            private readonly Timer timer = new Timer { Interval = 50 };
+
+            public DialogAnswerer(params DialogResult[] answers)
+            {
+                this.answers = new Queue<DialogResult>(answers);
+                timer.Tick += Timer_Tick;
+                timer.Start();
+            }
+
+            public int Answered { get; private set; }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+
+            private void Timer_Tick(object sender, EventArgs e)
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+
+                if (dialog != null)
+                {
+                    Answered++;
+                    dialog.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.Cancel;
+                }
+            }
+        }
+
+        private sealed class FakeUserSession : IUserSession
+        {
+            public UserInfo UserInfo { get { return null; } }
+        }
+
+        private sealed class FakeLicenseFormsFactory : ILicenseFormsFactory
+        {
+            public IEvaluationForm CreateEvaluationForm() { return null; }
+
+            public IRegistrationForm CreateRegistrationForm() { return null; }
+        }
+    }
+}

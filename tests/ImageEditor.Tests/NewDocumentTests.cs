@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using ImageEditor.Infrastructure;
+using ImageEditor.Model;
+using ImageEditor.Presentation;
+using ImageEditor.Properties;
+using Xunit;
+
+namespace ImageEditor.Tests
+{
+    /// <summary>
+    /// A new document from a picture file, from the clipboard and from the command line.
+    /// </summary>
+    [Collection("UI")]
+    public class NewDocumentTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "new-document-tests-" + Guid.NewGuid().ToString("N"));
+        private readonly Form mainForm = new Form();
+        private readonly ApplicationController controller;
+
+        public NewDocumentTests()
+        {
+            Directory.CreateDirectory(folder);
+            controller = new ApplicationController(mainForm, new CommandLineArgumentsParser(new string[0]), new FakeUserSession(), new FakeLicenseFormsFactory());
+            mainForm.Show();
+        }
+
+        public void Dispose()
+        {
+            using (new DialogHandler(form => DialogResult.No))
+            {
+                mainForm.Close();
+            }
+
+            mainForm.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void NewDocumentAppliesTheImageOptionsOnlyOnOk(bool ok)
+        {
+            string fileName = SavePicture(2000, 1000);
+            object defaultMargin = null;
+            string outputSize = null;
+
+            using (var handler = new DialogHandler(form =>
+            {
+                defaultMargin = Find<DevExpress.XtraEditors.SpinEdit>(form, "guiMarginSpinEdit").EditValue;
+                Find<DevExpress.XtraEditors.SpinEdit>(form, "guiMarginSpinEdit").EditValue = 10m;
+                Find<DevExpress.XtraEditors.CheckEdit>(form, "guiConstrainWidthCheckEdit").EditValue = true;
+                Find<DevExpress.XtraEditors.SpinEdit>(form, "guiMaximumWidthSpinEdit").EditValue = 500m;
+                outputSize = Find<DevExpress.XtraEditors.LabelControl>(form, "guiOutputSizeLabelControl").Text;
+                return ok ? DialogResult.OK : DialogResult.Cancel;
+            }))
+            {
+                controller.NewDocument(fileName);
+                Assert.Equal(1, handler.Answered);
+            }
+
+            Assert.Equal(150, Convert.ToInt32(defaultMargin));
+            Assert.Equal(string.Format(Resources.ImageSizeOptionsViewModelOutputSizeString, 500, 250), outputSize);
+            Assert.Equal(ok ? new Size(520, 270) : new Size(2000, 1000), controller.CurrentDocument.BackgroundImage.Size);
+            Assert.True(controller.CurrentDocument.NeedToSaveBackgroundImage);
+        }
+
+        [Theory]
+        [InlineData(null, "InvalidPathMessage")]
+        [InlineData("", "FileEmptyMessage")]
+        [InlineData("geen afbeelding", "InvalidFileFormatMessage")]
+        public void NewDocumentTellsWhyAFileIsNoPicture(string content, string messageName)
+        {
+            string fileName = Path.Combine(folder, "picture.png");
+            if (content != null)
+            {
+                File.WriteAllText(fileName, content);
+            }
+
+            using (var handler = new DialogHandler(form => DialogResult.OK))
+            {
+                controller.NewDocument(fileName);
+                Assert.Equal(new[] { string.Format(Resources.ResourceManager.GetString(messageName), fileName) }, handler.Messages);
+            }
+
+            Assert.Null(controller.CurrentDocument);
+        }
+
+        [Fact]
+        public void NewDocumentFromClipboardNeedsAPicture()
+        {
+            using (new DialogHandler(form => DialogResult.Cancel))
+            {
+                controller.NewDocument(SavePicture(40, 30));
+            }
+
+            Document open = controller.CurrentDocument;
+            Clipboard.SetText("geen afbeelding");
+            using (var handler = new DialogHandler(form => DialogResult.No))
+            {
+                controller.NewDocumentFromClipboard();
+                Assert.Equal(0, handler.Answered);
+            }
+
+            Assert.Same(open, controller.CurrentDocument);
+
+            Clipboard.SetImage(new Bitmap(60, 50));
+            using (var handler = new DialogHandler(form => DialogResult.No, form => DialogResult.Cancel))
+            {
+                controller.NewDocumentFromClipboard();
+                Assert.Equal("", handler.Answered + " " + EditorClipboard.ContainsImage() + " " + (EditorClipboard.GetImageFromClipboard() == null) + " " + (controller.CurrentDocument == null));
+            }
+
+            Assert.Equal(new Size(60, 50), controller.CurrentDocument.BackgroundImage.Size);
+        }
+
+        [Fact]
+        public void ParserReadsNamedArguments()
+        {
+            var parser = new CommandLineArgumentsParser(new[] { "-ACTION:create", "/file:/tmp/a.png", "-leeg", "los" });
+
+            Assert.Equal(3, parser.Count);
+            Assert.True(parser.Contains("Action"));
+            Assert.False(parser.Contains("los"));
+            Assert.Equal("create", parser["action"]);
+            Assert.Equal("/tmp/a.png", parser.GetValue("FILE"));
+            Assert.Equal(string.Empty, parser.GetValue("leeg"));
+            Assert.Null(parser.GetValue("ontbreekt"));
+        }
+
+        [Theory]
+        [InlineData("open", null, "-action:open", "-file:{0}")]
+        [InlineData("create", null, "-action:create", "/file:{0}")]
+        [InlineData(null, null)]
+        [InlineData(null, "CommandLineErrorArgumentsMissing", "-file:{0}")]
+        [InlineData(null, "CommandLineErrorValuesAreMissing", "-action:", "-file:{0}")]
+        [InlineData(null, "CommandLineErrorFileDoesNotExist", "-action:open", "-file:{0}.ontbreekt")]
+        [InlineData(null, "CommandLineErrorInvalidActionValue", "-action:Open", "-file:{0}")]
+        public void ProcessorRunsTheActionOrReportsTheError(string action, string errorName, params string[] args)
+        {
+            string fileName = SavePicture(10, 10);
+            var calls = new List<string>();
+            var errors = new List<string>();
+            var processor = new CommandLineArgumentsProcessor(
+                new CommandLineArgumentsParser(args.Select(a => string.Format(a, fileName)).ToArray()),
+                file => calls.Add("open " + file),
+                file => calls.Add("create " + file));
+            processor.CommandLineError += (sender, e) => errors.Add(e.ErrorMessage);
+
+            processor.ExecuteCommandLineCommands();
+
+            Assert.Equal(action == null ? new string[0] : new[] { action + " " + fileName }, calls);
+            Assert.Equal(errorName == null ? 0 : 1, errors.Count);
+            if (errorName != null)
+            {
+                string pattern = Regex.Replace(Regex.Escape(Resources.ResourceManager.GetString(errorName)), @"\\\{\d}", ".*");
+                Assert.Matches("^" + pattern + "$", errors[0]);
+            }
+        }
+
+        private string SavePicture(int width, int height)
+        {
+            string fileName = Path.Combine(folder, "picture.png");
+            using (var bitmap = new Bitmap(width, height))
+            {
+                bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
+            }
+
+            return fileName;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs that open while it lives with the given functions in turn and
+        /// keeps the text of message boxes; further dialogs are cancelled.
+        /// </summary>
+        private sealed class DialogHandler : IDisposable
+        {
+            private readonly Queue<Func<Form, DialogResult>> answers;
+            private readonly Timer timer = new Timer { Interval = 50 };
+
+            public DialogHandler(params Func<Form, DialogResult>[] answers)
+            {
+                this.answers = new Queue<Func<Form, DialogResult>>(answers);
+                timer.Tick += Timer_Tick;
+                timer.Start();
+            }
+
+            public int Answered { get; private set; }
+
+            public List<string> Messages { get; } = new List<string>();
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+
+            private void Timer_Tick(object sender, EventArgs e)
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+                if (dialog == null)
+                {
+                    return;
+                }
+
+                Answered++;
+                // Mono draws a message box's text itself and keeps it in this field.
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null)
+                {
+                    Messages.Add((string)text.GetValue(dialog));
+                }
+
+                dialog.DialogResult = answers.Count > 0 ? answers.Dequeue()(dialog) : DialogResult.Cancel;
+            }
+        }
+
+        private sealed class FakeUserSession : IUserSession
+        {
+            public UserInfo UserInfo { get { return null; } }
+        }
+
+        private sealed class FakeLicenseFormsFactory : ILicenseFormsFactory
+        {
+            public IEvaluationForm CreateEvaluationForm() { return null; }
+
+            public IRegistrationForm CreateRegistrationForm() { return null; }
+        }
+    }
+}

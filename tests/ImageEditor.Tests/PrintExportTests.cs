@@ -1,0 +1,125 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using AppCore.Commands;
+using ImageEditor.Infrastructure;
+using ImageEditor.Model;
+using ImageEditor.Presentation;
+using ImageEditor.Presentation.ConcreteCommands;
+using Xunit;
+
+namespace ImageEditor.Tests
+{
+    [Collection("UI")]
+    public class PrintExportTests
+    {
+        private static Document CreateDocument(bool withLabels = true)
+        {
+            var document = new Document { BackgroundImage = new Bitmap(400, 300), Caption = "Titel", Description = "Toelichting" };
+            if (withLabels)
+            {
+                document.NumberedLabels.Add(new NumberedLabel(new Bounds(new PointF(10, 10), new PointF(40, 40))) { Text = "links" });
+                document.NumberedLabels.Add(new NumberedLabel(new Bounds(new PointF(300, 10), new PointF(330, 40))) { Text = "rechts" });
+            }
+            return document;
+        }
+
+        private static float Height(Bounds bounds)
+        {
+            return bounds.End.Y - bounds.Start.Y;
+        }
+
+        // The order reads top to bottom: C = caption, D = description, I = image row (with legend).
+        [Theory]
+        [InlineData(false, false, "CDI")]
+        [InlineData(true, false, "DIC")]
+        [InlineData(false, true, "CID")]
+        [InlineData(true, true, "ICD")]
+        public void LayoutStacksCaptionDescriptionAndImageForThePositions(bool captionAtBottom, bool descriptionAtBottom, string order)
+        {
+            var layoutOptions = new PrintDocumentLayoutOptions(100)
+            {
+                CaptionVerticalPosition = captionAtBottom ? LayoutVerticalPosition.Bottom : LayoutVerticalPosition.Top,
+                DescriptionVerticalPosition = descriptionAtBottom ? LayoutVerticalPosition.Bottom : LayoutVerticalPosition.Top
+            };
+            var engine = new DocumentLayoutEngine(new PrintDocumentTextOptions(), layoutOptions, CreateDocument());
+
+            Assert.True(Height(engine.CaptionBounds) > 0 && Height(engine.DescriptionBounds) > 0);
+            Assert.Equal(300, Height(engine.ImageBounds));
+            float top = 0;
+            foreach (char part in order)
+            {
+                Bounds bounds = part == 'C' ? engine.CaptionBounds : part == 'D' ? engine.DescriptionBounds : engine.ImageBounds;
+                Assert.Equal(top, bounds.Start.Y, 3);
+                top = bounds.End.Y;
+            }
+            Assert.Equal(Convert.ToInt32(top), engine.DocumentHeight);
+            Assert.Equal(engine.ImageBounds.Start.Y, engine.LegendBounds.Start.Y);
+            Assert.Equal(engine.ImageBounds.End.Y, engine.LegendBounds.End.Y);
+        }
+
+        [Theory]
+        [InlineData(true, 0, 100)]
+        [InlineData(false, 400, 0)]
+        public void LayoutPutsTheLegendBesideTheImage(bool legendLeft, float legendStart, float imageStart)
+        {
+            var layoutOptions = new PrintDocumentLayoutOptions(100) { LegendHorizontalPosition = legendLeft ? LayoutHorizontalPosition.Left : LayoutHorizontalPosition.Right };
+            var engine = new DocumentLayoutEngine(new PrintDocumentTextOptions(), layoutOptions, CreateDocument());
+
+            Assert.Equal(500, engine.DocumentWidth);
+            Assert.Equal(legendStart, engine.LegendBounds.Start.X);
+            Assert.Equal(legendStart + 100, engine.LegendBounds.End.X);
+            Assert.Equal(imageStart, engine.ImageBounds.Start.X);
+        }
+
+        [Fact]
+        public void LayoutGivesHiddenCaptionAndALegendWithoutLabelsNoRoom()
+        {
+            var layoutOptions = new PrintDocumentLayoutOptions(100) { ShowCaption = false };
+            var engine = new DocumentLayoutEngine(new PrintDocumentTextOptions(), layoutOptions, CreateDocument(withLabels: false));
+
+            Assert.Equal(400, engine.DocumentWidth);
+            Assert.True(engine.LegendBounds.IsEmpty);
+            Assert.True(engine.CaptionBounds.IsEmpty);
+            Assert.Equal(0, engine.DescriptionBounds.Start.Y);
+            Assert.Equal(engine.DescriptionBounds.End.Y, engine.ImageBounds.Start.Y);
+            Assert.Equal(Convert.ToInt32(engine.ImageBounds.End.Y), engine.DocumentHeight);
+        }
+
+        [Theory]
+        [InlineData((int) ClipboardCopyAction.Caption, "Titel")]
+        [InlineData((int) ClipboardCopyAction.Description, "Toelichting")]
+        [InlineData((int) ClipboardCopyAction.Legend, "1\tlinks|2\trechts|")]
+        [InlineData((int) ClipboardCopyAction.AllText, "Titel||Toelichting||1\tlinks|2\trechts|")]
+        public void CopyModesPutTheirTextOnTheClipboard(int action, string expected)
+        {
+            Clipboard.Clear();
+
+            EditorClipboard.CopyTextToClipboard(CreateDocument(), null, (ClipboardCopyAction) action);
+
+            Assert.Equal(expected.Replace("|", Environment.NewLine), Clipboard.GetText(TextDataFormat.Text));
+        }
+
+        [Fact]
+        public void CopyModeCommandIsCheckedWhileTheSharedCommandCopiesItsAction()
+        {
+            var manager = new CommandManager();
+            var copy = new CopyToClipboardCommand("cmdCopy", "Klembord", string.Empty, string.Empty, string.Empty, Shortcut.None, null, ClipboardCopyAction.ImageFull);
+            var toLegend = new ChangeClipboardCopyActionCommand("cmdLegend", "Legenda", string.Empty, string.Empty, string.Empty, Shortcut.None, null, copy, ClipboardCopyAction.Legend);
+            var toFullImage = new ChangeClipboardCopyActionCommand("cmdFull", "Volledige afbeelding", string.Empty, string.Empty, string.Empty, Shortcut.None, null, copy, ClipboardCopyAction.ImageFull);
+            manager.AddCommand(copy);
+            manager.AddCommand(toLegend);
+            manager.AddCommand(toFullImage);
+
+            toLegend.Execute();
+            toLegend.ProcessUpdates(manager);
+            toFullImage.ProcessUpdates(manager);
+
+            Assert.Equal(ClipboardCopyAction.Legend, copy.ClipboardCopyAction);
+            Assert.True(toLegend.Checked);
+            Assert.False(toFullImage.Checked);
+            // Without an open document the mode cannot be changed.
+            Assert.False(toLegend.Enabled);
+        }
+    }
+}
