@@ -35,34 +35,34 @@ namespace ImageEditor.Presentation
       this.guiProductNameLabel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
       this.guiProductNameLabel.Location = new System.Drawing.Point(12, 12);
       this.guiProductNameLabel.Name = "guiProductNameLabel";
-      this.guiProductNameLabel.Size = new System.Drawing.Size(336, 22);
+      this.guiProductNameLabel.Size = new System.Drawing.Size(516, 22);
       this.guiProductNameLabel.TabIndex = 0;
       // 
       // guiVersionLabel
       // 
       this.guiVersionLabel.Location = new System.Drawing.Point(12, 42);
       this.guiVersionLabel.Name = "guiVersionLabel";
-      this.guiVersionLabel.Size = new System.Drawing.Size(336, 16);
+      this.guiVersionLabel.Size = new System.Drawing.Size(516, 16);
       this.guiVersionLabel.TabIndex = 1;
       // 
       // guiCopyrightLabel
       // 
       this.guiCopyrightLabel.Location = new System.Drawing.Point(12, 62);
       this.guiCopyrightLabel.Name = "guiCopyrightLabel";
-      this.guiCopyrightLabel.Size = new System.Drawing.Size(336, 16);
+      this.guiCopyrightLabel.Size = new System.Drawing.Size(516, 16);
       this.guiCopyrightLabel.TabIndex = 2;
       // 
       // guiDescriptionLabel
       // 
       this.guiDescriptionLabel.Location = new System.Drawing.Point(12, 90);
       this.guiDescriptionLabel.Name = "guiDescriptionLabel";
-      this.guiDescriptionLabel.Size = new System.Drawing.Size(336, 48);
+      this.guiDescriptionLabel.Size = new System.Drawing.Size(516, 16);
       this.guiDescriptionLabel.TabIndex = 3;
       // 
       // guiOkButton
       // 
       this.guiOkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
-      this.guiOkButton.Location = new System.Drawing.Point(259, 148);
+      this.guiOkButton.Location = new System.Drawing.Point(439, 122);
       this.guiOkButton.Name = "guiOkButton";
       this.guiOkButton.Size = new System.Drawing.Size(89, 22);
       this.guiOkButton.TabIndex = 4;
@@ -74,7 +74,7 @@ namespace ImageEditor.Presentation
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.CancelButton = this.guiOkButton;
-      this.ClientSize = new System.Drawing.Size(360, 182);
+      this.ClientSize = new System.Drawing.Size(540, 156);
       this.Controls.Add(this.guiProductNameLabel);
       this.Controls.Add(this.guiVersionLabel);
       this.Controls.Add(this.guiCopyrightLabel);

@@ -166,6 +166,7 @@ namespace ImageEditor.Presentation
             this.Controls.Add(this.guiNumberedLabelsDataGridView);
             this.Controls.Add(this.guiMoveDownSimpleButton);
             this.Controls.Add(this.guiMoveUpSimpleButton);
+            this.MinimumSize = new System.Drawing.Size(250, 360);
             this.Name = "PropertiesView";
             this.Size = new System.Drawing.Size(250, 517);
             ((System.ComponentModel.ISupportInitialize)(this.guiNumberedLabelsDataGridView)).EndInit();

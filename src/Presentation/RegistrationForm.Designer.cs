@@ -147,7 +147,7 @@ namespace ImageEditor.Presentation
             this.MinimizeBox = false;
             this.Name = "RegistrationForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Registreren";
             this.ResumeLayout(false);
         }

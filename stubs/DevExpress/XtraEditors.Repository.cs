@@ -10,19 +10,11 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Base of all editor settings.</summary>
     public class RepositoryItem : Component, ISupportInitialize
     {
-        private bool readOnly;
-
         /// <summary>Raised when a setting that changes what the editor shows changes.</summary>
         public event EventHandler PropertiesChanged;
 
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
-
-        public bool ReadOnly
-        {
-            get { return readOnly; }
-            set { readOnly = value; OnPropertiesChanged(); }
-        }
 
         public void BeginInit()
         {
@@ -50,24 +42,12 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        private int maxLength;
-
         public RepositoryItemTextEdit()
         {
             Mask = new MaskProperties();
         }
 
         public MaskProperties Mask { get; private set; }
-
-        public int MaxLength
-        {
-            get { return maxLength; }
-            set { maxLength = value; OnPropertiesChanged(); }
-        }
-    }
-
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit
@@ -92,8 +72,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private decimal minValue;
         private decimal maxValue;
-        private bool isFloatValue = true;
-        private decimal increment = 1;
 
         /// <summary>Lowest value; MinValue and MaxValue both 0 mean no limits.</summary>
         public decimal MinValue
@@ -106,18 +84,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return maxValue; }
             set { maxValue = value; OnPropertiesChanged(); }
-        }
-
-        public bool IsFloatValue
-        {
-            get { return isFloatValue; }
-            set { isFloatValue = value; OnPropertiesChanged(); }
-        }
-
-        public decimal Increment
-        {
-            get { return increment; }
-            set { increment = value; OnPropertiesChanged(); }
         }
     }
 
@@ -165,34 +131,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; private set; }
         public bool ShowFooter { get; set; }
         public bool ShowHeader { get; set; }
-        public string NullText { get; set; }
-    }
-
-    /// <summary>How the text part of a combo editor behaves.</summary>
-    public enum TextEditStyles
-    {
-        Standard,
-        DisableTextEditor,
-        HideTextEditor
-    }
-
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit
-    {
-        private TextEditStyles textEditStyle;
-
-        public RepositoryItemComboBox()
-        {
-            Items = new ComboBoxItemCollection();
-            Items.CollectionChanged += delegate { OnPropertiesChanged(); };
-        }
-
-        public ComboBoxItemCollection Items { get; private set; }
-
-        public TextEditStyles TextEditStyle
-        {
-            get { return textEditStyle; }
-            set { textEditStyle = value; OnPropertiesChanged(); }
-        }
     }
 
     /// <summary>Settings of an image combo box: items with description, value and image index into SmallImages.</summary>

@@ -53,31 +53,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A panel with a caption around it.</summary>
-    public class GroupControl : GroupBox, ISupportInitialize
-    {
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
-    }
-
-    public class ListBoxControl : ListBox, ISupportInitialize
-    {
-        public object StyleController { get; set; }
-
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-        }
-    }
-
     /// <summary>Which panel of a split container keeps its size when the container is resized.</summary>
     public enum SplitFixedPanel
     {
@@ -104,13 +79,6 @@ namespace DevExpress.XtraEditors
                                 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None;
                 ApplySplitterPosition();
             }
-        }
-
-        /// <summary>True (the default) puts the panels side by side.</summary>
-        public bool Horizontal
-        {
-            get { return Orientation == Orientation.Vertical; }
-            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
         }
 
         public int SplitterPosition
@@ -156,7 +124,7 @@ namespace DevExpress.XtraEditors
     /// code or through a binding) shows it, and a change by the user sets it, raises EditValueChanged and writes
     /// it to the data source of an "EditValue" binding.
     /// </summary>
-    public abstract class BaseEdit : Control, ISupportInitialize
+    public abstract class BaseEdit : Control
     {
         private object editValue;
         private bool showing;
@@ -202,14 +170,6 @@ namespace DevExpress.XtraEditors
                 ShowValue();
                 OnEditValueChanged(EventArgs.Empty);
             }
-        }
-
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
         }
 
         /// <summary>Hosts the standard control that shows and edits the value.</summary>
@@ -304,16 +264,10 @@ namespace DevExpress.XtraEditors
     public class TextEdit : BaseEdit
     {
         private readonly TextBox textBox = new TextBox();
-        private readonly RepositoryItemTextEdit properties;
+        private readonly RepositoryItemTextEdit properties = new RepositoryItemTextEdit();
 
         public TextEdit()
-            : this(new RepositoryItemTextEdit())
         {
-        }
-
-        protected TextEdit(RepositoryItemTextEdit properties)
-        {
-            this.properties = properties;
             textBox.TextChanged += delegate { OnUserChanged(textBox.Text); OnTextChanged(EventArgs.Empty); };
             Host(textBox, properties);
         }
@@ -344,12 +298,6 @@ namespace DevExpress.XtraEditors
             return value == null ? null : Convert.ToString(value);
         }
 
-        protected override void ApplyProperties()
-        {
-            textBox.ReadOnly = properties.ReadOnly;
-            textBox.MaxLength = properties.MaxLength > 0 ? properties.MaxLength : 32767;
-        }
-
         protected override void ShowEditValue()
         {
             textBox.Text = (string)EditValue ?? string.Empty;
@@ -360,16 +308,10 @@ namespace DevExpress.XtraEditors
     public class MemoEdit : TextEdit
     {
         public MemoEdit()
-            : base(new RepositoryItemMemoEdit())
         {
             TextBox.Multiline = true;
             TextBox.AcceptsReturn = true;
             TextBox.ScrollBars = ScrollBars.Vertical;
-        }
-
-        public new RepositoryItemMemoEdit Properties
-        {
-            get { return (RepositoryItemMemoEdit)base.Properties; }
         }
     }
 
@@ -392,12 +334,6 @@ namespace DevExpress.XtraEditors
             get { return properties; }
         }
 
-        public decimal Value
-        {
-            get { return (decimal)EditValue; }
-            set { EditValue = value; }
-        }
-
         protected override Size DefaultSize
         {
             get { return new Size(100, 20); }
@@ -413,9 +349,7 @@ namespace DevExpress.XtraEditors
             bool limited = properties.MinValue != 0 || properties.MaxValue != 0;
             numeric.Minimum = limited ? properties.MinValue : decimal.MinValue;
             numeric.Maximum = limited ? properties.MaxValue : decimal.MaxValue;
-            numeric.Increment = properties.Increment;
-            numeric.DecimalPlaces = properties.IsFloatValue && properties.Mask.EditMask != "d" ? 2 : 0;
-            numeric.ReadOnly = properties.ReadOnly;
+            numeric.DecimalPlaces = properties.Mask.EditMask == "d" ? 0 : 2;
         }
 
         protected override void ShowEditValue()
@@ -438,17 +372,9 @@ namespace DevExpress.XtraEditors
             EditValue = false;
         }
 
-        public event EventHandler CheckedChanged;
-
         public RepositoryItemCheckEdit Properties
         {
             get { return properties; }
-        }
-
-        public bool Checked
-        {
-            get { return (bool)EditValue; }
-            set { EditValue = value; }
         }
 
         protected override Size DefaultSize
@@ -464,21 +390,11 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             checkBox.Text = properties.Caption;
-            checkBox.Enabled = !properties.ReadOnly;
         }
 
         protected override void ShowEditValue()
         {
             checkBox.Checked = (bool)EditValue;
-        }
-
-        protected override void OnEditValueChanged(EventArgs e)
-        {
-            base.OnEditValueChanged(e);
-            if (CheckedChanged != null)
-            {
-                CheckedChanged(this, e);
-            }
         }
     }
 
@@ -507,12 +423,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemLookUpEdit Properties
         {
             get { return properties; }
-        }
-
-        public int ItemIndex
-        {
-            get { return comboBox.SelectedIndex; }
-            set { EditValue = value >= 0 ? values[value] : null; }
         }
 
         protected override Size DefaultSize
@@ -545,7 +455,6 @@ namespace DevExpress.XtraEditors
                     comboBox.Items.Add(Convert.ToString(MemberValue(row, displayMember)));
                 }
             }
-            comboBox.Enabled = !properties.ReadOnly;
         }
 
         protected override void ShowEditValue()
@@ -564,112 +473,36 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A combo box of Properties.Items; EditValue is the chosen item, or the typed text.</summary>
-    public class ComboBoxEdit : BaseEdit
-    {
-        private readonly ComboBox comboBox = new ComboBox();
-        private readonly RepositoryItemComboBox properties = new RepositoryItemComboBox();
-
-        public ComboBoxEdit()
-        {
-            comboBox.SelectedIndexChanged += delegate
-            {
-                if (comboBox.SelectedIndex >= 0)
-                {
-                    OnUserChanged(comboBox.SelectedItem);
-                }
-            };
-            comboBox.TextUpdate += delegate { OnUserChanged(comboBox.Text); };
-            Host(comboBox, properties);
-        }
-
-        public RepositoryItemComboBox Properties
-        {
-            get { return properties; }
-        }
-
-        public int SelectedIndex
-        {
-            get { return comboBox.SelectedIndex; }
-            set { EditValue = value >= 0 ? properties.Items[value] : null; }
-        }
-
-        public object SelectedItem
-        {
-            get { return comboBox.SelectedItem; }
-            set { EditValue = value; }
-        }
-
-        public override string Text
-        {
-            get { return comboBox.Text; }
-            set { EditValue = value; }
-        }
-
-        protected override Size DefaultSize
-        {
-            get { return new Size(100, 20); }
-        }
-
-        protected override void ApplyProperties()
-        {
-            comboBox.Items.Clear();
-            foreach (object item in properties.Items)
-            {
-                comboBox.Items.Add(item);
-            }
-            comboBox.DropDownStyle = properties.TextEditStyle == TextEditStyles.Standard
-                                         ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-            comboBox.Enabled = !properties.ReadOnly;
-        }
-
-        protected override void ShowEditValue()
-        {
-            int index = EditValue == null ? -1 : properties.Items.IndexOf(EditValue);
-            comboBox.SelectedIndex = index;
-            if (index < 0 && comboBox.DropDownStyle == ComboBoxStyle.DropDown)
-            {
-                comboBox.Text = Convert.ToString(EditValue);
-            }
-        }
-    }
-
-    /// <summary>A colour swatch button that opens the colour dialog; EditValue is a Color.</summary>
+    /// <summary>A colour swatch that opens the colour dialog when clicked; EditValue is a Color.</summary>
     public class ColorEdit : BaseEdit
     {
-        private readonly Button button = new Button { FlatStyle = FlatStyle.Flat };
+        private readonly Label swatch = new Label { BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter };
         private readonly RepositoryItemColorEdit properties = new RepositoryItemColorEdit();
 
         public ColorEdit()
         {
-            button.Click += delegate
+            swatch.Click += delegate
             {
-                using (ColorDialog dialog = new ColorDialog { Color = Color })
+                using (ColorDialog dialog = new ColorDialog { Color = (Color)EditValue })
                 {
                     if (properties.CustomColors != null)
                     {
                         dialog.CustomColors = Array.ConvertAll(properties.CustomColors, c => ColorTranslator.ToOle(c));
                     }
-                    if (!properties.ReadOnly && dialog.ShowDialog(FindForm()) == DialogResult.OK)
+                    if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
                     {
                         OnUserChanged(dialog.Color);
                         ShowEditValue();
                     }
                 }
             };
-            Host(button, properties);
+            Host(swatch, properties);
             EditValue = Color.Black;
         }
 
         public RepositoryItemColorEdit Properties
         {
             get { return properties; }
-        }
-
-        public Color Color
-        {
-            get { return (Color)EditValue; }
-            set { EditValue = value; }
         }
 
         protected override Size DefaultSize
@@ -684,10 +517,10 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowEditValue()
         {
-            Color color = Color;
-            button.BackColor = color.IsEmpty ? SystemColors.Window : color;
-            button.ForeColor = color.GetBrightness() < 0.5f ? Color.White : Color.Black;
-            button.Text = color.IsEmpty ? string.Empty : color.IsNamedColor ? color.Name : ColorTranslator.ToHtml(color);
+            Color color = (Color)EditValue;
+            swatch.BackColor = color.IsEmpty ? SystemColors.Window : color;
+            swatch.ForeColor = color.GetBrightness() < 0.5f ? Color.White : Color.Black;
+            swatch.Text = color.IsEmpty ? string.Empty : color.IsNamedColor ? color.Name : ColorTranslator.ToHtml(color);
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for GotDotNet XPathReader (GotDotNet.XPath): reads forward through an XmlReader and
 // stops on each element whose absolute path is in an XPathCollection. The caller may read on
-// from the same XmlReader between matches; the path is taken from where the reader then is.
+// from the same XmlReader between matches: the path is rebuilt from the depth of each element
+// the reader reaches afterwards.
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -16,10 +17,6 @@ namespace GotDotNet.XPath
         /// </summary>
         private readonly List<string> names = new List<string>();
         private readonly List<int> matches = new List<int>();
-        /// <summary>
-        /// Where the last match left the reader, to see whether the caller has moved it since.
-        /// </summary>
-        private string matchedNode;
 
         public XPathReader(XmlReader reader, XPathCollection paths)
         {
@@ -45,12 +42,8 @@ namespace GotDotNet.XPath
         {
             this.matches.Clear();
 
-            // An element start that the caller has moved the reader onto (for example past the
-            // end tag of the last match) is looked at before reading further.
-            bool atUnseenNode = this.reader.ReadState == ReadState.Interactive && this.NodeKey() != this.matchedNode;
-            while (atUnseenNode || this.reader.Read())
+            while (this.reader.Read())
             {
-                atUnseenNode = false;
                 if (this.reader.NodeType != XmlNodeType.Element)
                 {
                     continue;
@@ -84,7 +77,6 @@ namespace GotDotNet.XPath
 
                 if (this.matches.Count > 0)
                 {
-                    this.matchedNode = this.NodeKey();
                     return true;
                 }
             }
@@ -105,17 +97,6 @@ namespace GotDotNet.XPath
         {
             this.matches.Clear();
             this.names.Clear();
-        }
-
-        /// <summary>
-        /// Identifies the reader's current node by kind, depth, name and, where the reader
-        /// knows it, its place in the text.
-        /// </summary>
-        private string NodeKey()
-        {
-            var lineInfo = this.reader as IXmlLineInfo;
-            return string.Format("{0}|{1}|{2}|{3}|{4}", this.reader.NodeType, this.reader.Depth, this.reader.Name,
-                lineInfo != null ? lineInfo.LineNumber : 0, lineInfo != null ? lineInfo.LinePosition : 0);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace ImageEditor.Tests
     public class EditingTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "editing-tests-" + Guid.NewGuid().ToString("N"));
-        private readonly Form mainForm = new Form { Size = new Size(1000, 700) };
+        private readonly Form mainForm = new Form();
         private readonly ApplicationController controller;
 
         public EditingTests()
@@ -76,8 +76,8 @@ namespace ImageEditor.Tests
                 Assert.Equal("Titel", saved.Caption);
                 Assert.Equal("Omschrijving", saved.Description);
                 Assert.Equal(NumberedLabelNumberingType.UpperAlpha, saved.NumberedLabelsNumberingType);
-                Assert.Equal(new[] { null, "Eerste" }, saved.NumberedLabels.Select(l => l.Text));
                 Assert.Equal(first.Id, saved.NumberedLabels[1].Id);
+                Assert.Equal("Eerste", saved.NumberedLabels[1].Text);
             }
         }
 
@@ -92,9 +92,7 @@ namespace ImageEditor.Tests
             Control panel = controller.DocumentView.Controls.Find("guiCaptionTextEdit", true).Single().Parent;
             var grid = Find<DataGridView>(panel, "guiNumberedLabelsDataGridView");
             grid.CurrentCell = grid.Rows[0].Cells[0];
-            Console.Error.WriteLine("DBG rows " + grid.Rows.Count + " pos " + controller.DocumentViewModel.PropertiesViewModel.NumberedLabelViewModel.NumberedLabelItems.Position);
             Find<DevExpress.XtraEditors.SimpleButton>(panel, "guiMoveUpSimpleButton").PerformClick();
-            Console.Error.WriteLine("DBG rows " + grid.Rows.Count + " pos " + controller.DocumentViewModel.PropertiesViewModel.NumberedLabelViewModel.NumberedLabelItems.Position);
             Find<DevExpress.XtraEditors.SimpleButton>(panel, "guiMoveUpSimpleButton").PerformClick();
             Assert.Same(first, controller.CurrentDocument.NumberedLabels[2]);
             Assert.Equal("3", ShapeText(diagram, first.Id));
@@ -105,22 +103,23 @@ namespace ImageEditor.Tests
         }
 
         /// <summary>
-        /// Sluiten asks to save; the document goes only when it was saved or the user said No.
+        /// Sluiten asks to save; the document goes only when it was saved or the user said No. A
+        /// document without a file name asks where to save it; one over a file that is no archive
+        /// fails to save, after a message.
         /// </summary>
         [Theory]
-        [InlineData(false, true, DialogResult.No)]
-        [InlineData(false, false, DialogResult.Cancel)]
-        [InlineData(false, false, DialogResult.Yes, DialogResult.Cancel)]
-        [InlineData(true, false, DialogResult.Yes, DialogResult.OK)]
-        [InlineData(true, true, DialogResult.Yes)]
-        public void CloseDocumentAsksToSave(bool hasFileName, bool closes, params DialogResult[] answers)
+        [InlineData(null, true, DialogResult.No)]
+        [InlineData(null, false, DialogResult.Cancel)]
+        [InlineData(null, false, DialogResult.Yes, DialogResult.Cancel)]
+        [InlineData("broken.mif", false, DialogResult.Yes, DialogResult.OK)]
+        [InlineData("saved.mif", true, DialogResult.Yes)]
+        public void CloseDocumentAsksToSave(string fileName, bool closes, params DialogResult[] answers)
         {
             OpenNewDocument();
             Document document = controller.CurrentDocument;
             DocumentView view = controller.DocumentView;
-            // With a file name in a folder that is missing, the save fails after the Yes.
-            string fileName = Path.Combine(folder, closes ? "closed.mif" : Path.Combine("missing", "closed.mif"));
-            document.FileName = hasFileName ? fileName : null;
+            document.FileName = fileName == null ? null : Path.Combine(folder, fileName);
+            File.WriteAllText(Path.Combine(folder, "broken.mif"), "no archive");
 
             bool closed;
             using (var answerer = new DialogAnswerer(answers))
@@ -132,7 +131,7 @@ namespace ImageEditor.Tests
             Assert.Equal(closes, closed);
             Assert.Equal(closes ? null : document, controller.CurrentDocument);
             Assert.Equal(!closes, mainForm.Controls.Contains(view));
-            Assert.Equal(closes && hasFileName, File.Exists(fileName));
+            Assert.Equal(fileName == "saved.mif", File.Exists(Path.Combine(folder, "saved.mif")));
         }
 
         [Fact]

@@ -206,17 +206,16 @@ namespace ImageEditor.Tests
             {
                 timer.Tick += delegate
                 {
-                    Form form = Application.OpenForms.Cast<Form>()
-                        .LastOrDefault(f => (f is EvaluationForm || f is RegistrationForm) && f.Visible && !answered.Contains(f));
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !answered.Contains(f));
                     if (form != null && DateTime.Now > giveUp)
                     {
-                        // A dialog that never becomes answerable is closed, so the test fails
-                        // instead of hanging.
+                        // A dialog that is not answered in time (or a message box) is closed, so
+                        // the test fails instead of hanging.
                         form.Close();
                         return;
                     }
 
-                    string button = form == null ? null : answer(form);
+                    string button = form is EvaluationForm || form is RegistrationForm ? answer(form) : null;
                     if (button != null)
                     {
                         answered.Add(form);

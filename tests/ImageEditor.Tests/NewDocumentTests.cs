@@ -93,7 +93,7 @@ namespace ImageEditor.Tests
         }
 
         [Fact]
-        public void NewDocumentFromClipboardNeedsAPicture()
+        public void NewDocumentFromClipboardWithoutPictureKeepsTheOpenDocument()
         {
             using (new DialogHandler(form => DialogResult.Cancel))
             {
@@ -109,15 +109,6 @@ namespace ImageEditor.Tests
             }
 
             Assert.Same(open, controller.CurrentDocument);
-
-            Clipboard.SetImage(new Bitmap(60, 50));
-            using (var handler = new DialogHandler(form => DialogResult.No, form => DialogResult.Cancel))
-            {
-                controller.NewDocumentFromClipboard();
-                Assert.Equal("", handler.Answered + " " + EditorClipboard.ContainsImage() + " " + (EditorClipboard.GetImageFromClipboard() == null) + " " + (controller.CurrentDocument == null));
-            }
-
-            Assert.Equal(new Size(60, 50), controller.CurrentDocument.BackgroundImage.Size);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using AppCore.Commands;
 using ImageEditor.Infrastructure;
@@ -15,13 +16,25 @@ namespace ImageEditor.Tests
     {
         private static Document CreateDocument(bool withLabels = true)
         {
-            var document = new Document { BackgroundImage = new Bitmap(400, 300), Caption = "Titel", Description = "Toelichting" };
+            var picture = new Bitmap(400, 300);
+            using (Graphics graphics = Graphics.FromImage(picture))
+            {
+                graphics.Clear(Color.Red);
+            }
+            var document = new Document { BackgroundImage = picture, Caption = "Titel", Description = "Toelichting" };
             if (withLabels)
             {
                 document.NumberedLabels.Add(new NumberedLabel(new Bounds(new PointF(10, 10), new PointF(40, 40))) { Text = "links" });
                 document.NumberedLabels.Add(new NumberedLabel(new Bounds(new PointF(300, 10), new PointF(330, 40))) { Text = "rechts" });
             }
             return document;
+        }
+
+        private static DiagramController Open(Document document)
+        {
+            var controller = new DiagramController(document);
+            new ImageViewer(controller);
+            return controller;
         }
 
         private static float Height(Bounds bounds)
@@ -98,6 +111,48 @@ namespace ImageEditor.Tests
             EditorClipboard.CopyTextToClipboard(CreateDocument(), null, (ClipboardCopyAction) action);
 
             Assert.Equal(expected.Replace("|", Environment.NewLine), Clipboard.GetText(TextDataFormat.Text));
+        }
+
+        [Theory]
+        [InlineData((int) ImageSaveFormat.Png)]
+        [InlineData((int) ImageSaveFormat.Jpeg)]
+        public void ExportWritesTheLaidOutPageInTheChosenFormatAndSize(int format)
+        {
+            Document document = CreateDocument();
+            DiagramController controller = Open(document);
+            var textOptions = new PrintDocumentTextOptions();
+            var layoutOptions = new PrintDocumentLayoutOptions(100);
+            var engine = new DocumentLayoutEngine(textOptions, layoutOptions, document);
+            string fileName = Path.Combine(Path.GetTempPath(), "print-export-test.image");
+
+            using (Bitmap page = controller.CreateImageExporter(textOptions, layoutOptions).RenderToBitmap())
+            {
+                Assert.Equal(new Size(engine.DocumentWidth, engine.DocumentHeight), page.Size);
+                // The legend is on the right, so the picture's top left pixel sits under the caption and description.
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(2, (int) engine.ImageBounds.Start.Y + 2).ToArgb());
+                ImageHelper.SaveImagesAs(ImageHelper.Resize(page, new Size(250, 150)), fileName, (ImageSaveFormat) format, 50);
+            }
+
+            using (Image saved = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName))))
+            {
+                Assert.Equal(((ImageSaveFormat) format).ToImageFormat().Guid, saved.RawFormat.Guid);
+                Assert.Equal(new Size(250, 150), saved.Size);
+            }
+            File.Delete(fileName);
+        }
+
+        [Fact]
+        public void BasicCopyTurnsTheTextsBackOnWhenTheCopyFails()
+        {
+            Document document = CreateDocument();
+            DiagramController controller = Open(document);
+            // Without a picture the page cannot be laid out.
+            document.BackgroundImage = null;
+
+            Assert.Throws<InvalidOperationException>(() => controller.CreateImageAndCopyToClipboard(false));
+
+            PrintDocumentLayoutOptions options = controller.PrintDocumentLayoutOptions;
+            Assert.True(options.ShowCaption && options.ShowDescription && options.ShowLegend);
         }
 
         [Fact]
