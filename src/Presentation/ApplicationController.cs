@@ -364,6 +364,14 @@ namespace ImageEditor.Presentation
             string helpFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "help", "manual.chm");
             Process helpFileStarter = new Process();
             helpFileStarter.StartInfo.FileName = helpFile;
+            // Mono does not hand a document to the desktop's opener itself, so outside Windows the
+            // file goes to xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                helpFileStarter.StartInfo.FileName = "xdg-open";
+                helpFileStarter.StartInfo.Arguments = "\"" + helpFile + "\"";
+            }
+
             helpFileStarter.Start();
         }
 

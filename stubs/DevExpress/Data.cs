@@ -4,8 +4,6 @@ namespace DevExpress.Data
     /// <summary>Sort order of a look-up column; only stored.</summary>
     public enum ColumnSortOrder
     {
-        None,
-        Ascending,
-        Descending
+        None
     }
 }

@@ -10,34 +10,26 @@ namespace DevExpress.Utils
     public enum Locations
     {
         Default,
-        Top,
         Left,
-        Right,
-        Bottom
+        Right
     }
 
     /// <summary>Format of a look-up column; only stored.</summary>
     public enum FormatType
     {
-        None,
-        Numeric,
-        DateTime,
-        Custom
+        None
     }
 
     /// <summary>Horizontal alignment of a look-up column; only stored.</summary>
     public enum HorzAlignment
     {
-        Default,
-        Near,
-        Center,
-        Far
+        Default
     }
 
     /// <summary>
     /// A list of images of one size. AddImageStrip cuts a strip, left to right, into images of ImageSize.
     /// </summary>
-    public class ImageCollection : IDisposable
+    public class ImageCollection
     {
         private readonly List<Image> images = new List<Image>();
 
@@ -48,7 +40,7 @@ namespace DevExpress.Utils
 
         public Size ImageSize { get; set; }
 
-        public List<Image> Images
+        internal List<Image> Images
         {
             get { return images; }
         }
@@ -65,15 +57,6 @@ namespace DevExpress.Utils
                 }
                 images.Add(image);
             }
-        }
-
-        public void Dispose()
-        {
-            foreach (Image image in images)
-            {
-                image.Dispose();
-            }
-            images.Clear();
         }
     }
 
@@ -135,6 +118,5 @@ namespace DevExpress.LookAndFeel
     {
         public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
     }
 }

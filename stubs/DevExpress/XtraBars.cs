@@ -18,24 +18,16 @@ namespace DevExpress.XtraBars
     public enum BarDockStyle
     {
         None,
-        Left,
         Top,
-        Right,
-        Bottom,
-        Standalone
+        Bottom
     }
 
     [Flags]
     public enum BarCanDockStyle
     {
         None = 0,
-        Floating = 1,
-        Left = 2,
         Top = 4,
-        Right = 8,
-        Bottom = 16,
-        Standalone = 32,
-        All = 63
+        Bottom = 16
     }
 
     /// <summary>Which settings a link takes from its LinkPersistInfo instead of from its item.</summary>
@@ -44,7 +36,6 @@ namespace DevExpress.XtraBars
     {
         None = 0,
         Caption = 1,
-        Glyph = 2,
         PaintStyle = 4,
         Width = 8
     }
@@ -53,38 +44,28 @@ namespace DevExpress.XtraBars
     public enum BarItemPaintStyle
     {
         Standard,
-        Caption,
-        CaptionInMenu,
         CaptionGlyph
     }
 
     public enum BarItemVisibility
     {
         Always,
-        Never,
-        OnlyInCustomizing,
-        OnlyInRuntime
+        Never
     }
 
     public enum BarButtonStyle
     {
         Default,
         DropDown,
-        Check,
-        CheckDropDown
+        Check
     }
 
     /// <summary>The key combination that clicks an item while its form has the focus.</summary>
     public class BarShortcut
     {
         public BarShortcut(Shortcut shortcut)
-            : this((Keys)shortcut)
         {
-        }
-
-        public BarShortcut(Keys key)
-        {
-            Key = key;
+            Key = (Keys)shortcut;
         }
 
         public Keys Key { get; private set; }
@@ -178,14 +159,19 @@ namespace DevExpress.XtraBars
         private bool enabled = true;
         private BarItemVisibility visibility;
         private SuperToolTip superTip;
+        private BarShortcut itemShortcut;
 
         public event ItemClickEventHandler ItemClick;
 
         public string Name { get; set; }
         public int Id { get; set; }
-        public string Hint { get; set; }
         public BarManager Manager { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
+
+        public BarShortcut ItemShortcut
+        {
+            get { return itemShortcut; }
+            set { itemShortcut = value; UpdateViews(); }
+        }
 
         public string Caption
         {
@@ -217,12 +203,6 @@ namespace DevExpress.XtraBars
             set { superTip = value; UpdateViews(); }
         }
 
-        /// <summary>The tool strip items now showing this item.</summary>
-        public IList<ToolStripItem> Views
-        {
-            get { return views.AsReadOnly(); }
-        }
-
         /// <summary>Clicks the item, as the user does on one of its links.</summary>
         public virtual void PerformClick()
         {
@@ -250,10 +230,10 @@ namespace DevExpress.XtraBars
         {
             LinkPersistInfo link = view.Tag as LinkPersistInfo;
             view.Text = link != null && (link.UserDefines & BarLinkUserDefines.Caption) != 0 ? link.Caption : Caption;
-            view.Image = link != null && (link.UserDefines & BarLinkUserDefines.Glyph) != 0 ? link.Glyph : Glyph;
+            view.Image = Glyph;
             view.Enabled = Enabled;
             view.Available = Visibility != BarItemVisibility.Never && (link == null || link.Visible);
-            view.ToolTipText = SuperTip != null ? SuperTip.ToString() : Hint;
+            view.ToolTipText = SuperTip != null ? SuperTip.ToString() : null;
             ToolStripMenuItem menuItem = view as ToolStripMenuItem;
             if (menuItem != null)
             {
@@ -285,11 +265,8 @@ namespace DevExpress.XtraBars
     {
         private bool down;
 
-        public event ItemClickEventHandler DownChanged;
-
         public BarButtonStyle ButtonStyle { get; set; }
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public PopupMenu DropDownControl { get; set; }
 
         public bool Down
@@ -314,18 +291,15 @@ namespace DevExpress.XtraBars
                     }
                 }
                 UpdateViews();
-                if (DownChanged != null)
-                {
-                    DownChanged(this, new ItemClickEventArgs(this));
-                }
             }
         }
 
         public override void PerformClick()
         {
-            if (IsCheckStyle)
+            if (ButtonStyle == BarButtonStyle.Check)
             {
-                Down = GroupIndex != 0 && !AllowAllUp ? true : !Down;
+                // In a group the clicked button goes down; alone it toggles.
+                Down = GroupIndex != 0 || !Down;
             }
             base.PerformClick();
         }
@@ -345,7 +319,7 @@ namespace DevExpress.XtraBars
         protected internal override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);
-            bool isChecked = IsCheckStyle && Down;
+            bool isChecked = ButtonStyle == BarButtonStyle.Check && Down;
             if (view is ToolStripButton)
             {
                 ((ToolStripButton)view).Checked = isChecked;
@@ -354,11 +328,6 @@ namespace DevExpress.XtraBars
             {
                 ((ToolStripMenuItem)view).Checked = isChecked;
             }
-        }
-
-        private bool IsCheckStyle
-        {
-            get { return ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown; }
         }
     }
 
@@ -391,8 +360,6 @@ namespace DevExpress.XtraBars
             set { textAlignment = value; UpdateViews(); }
         }
 
-        public bool AutoSize { get; set; }
-
         protected internal override ToolStripItem CreateView(LinkPersistInfo link, bool inMenu)
         {
             return new ToolStripStatusLabel();
@@ -407,8 +374,9 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>
-    /// An editor on a bar. With a RepositoryItemImageComboBox as Edit it is a combo listing the items' descriptions
-    /// with their SmallImages; EditValue is the chosen item's value. Other editors show EditValue as text.
+    /// An editor on a bar; its Edit, a RepositoryItemImageComboBox, makes it a combo listing the items' descriptions
+    /// with their SmallImages. EditValue is the chosen item's value; a change by the user or by code raises
+    /// EditValueChanged.
     /// </summary>
     public class BarEditItem : BarItem
     {
@@ -416,14 +384,7 @@ namespace DevExpress.XtraBars
         private object editValue;
         private bool showing;
 
-        public BarEditItem()
-        {
-            Width = 100;
-        }
-
         public event EventHandler EditValueChanged;
-
-        public int Width { get; set; }
 
         public RepositoryItem Edit
         {
@@ -458,20 +419,8 @@ namespace DevExpress.XtraBars
 
         protected internal override ToolStripItem CreateView(LinkPersistInfo link, bool inMenu)
         {
-            int width = link != null && (link.UserDefines & BarLinkUserDefines.Width) != 0 ? link.Width : Width;
-            RepositoryItemImageComboBox imageCombo = Edit as RepositoryItemImageComboBox;
-            if (imageCombo == null)
-            {
-                ToolStripTextBox textBox = new ToolStripTextBox { Width = width };
-                textBox.TextChanged += delegate
-                {
-                    if (!showing)
-                    {
-                        EditValue = textBox.Text;
-                    }
-                };
-                return textBox;
-            }
+            int width = (link.UserDefines & BarLinkUserDefines.Width) != 0 ? link.Width : 100;
+            RepositoryItemImageComboBox imageCombo = (RepositoryItemImageComboBox)Edit;
             ToolStripComboBox combo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, AutoSize = false, Width = width };
             combo.ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
             combo.ComboBox.DrawItem += delegate(object sender, DrawItemEventArgs e)
@@ -526,10 +475,6 @@ namespace DevExpress.XtraBars
                     }
                     combo.SelectedIndex = selected;
                 }
-                else if (view is ToolStripTextBox)
-                {
-                    view.Text = Convert.ToString(EditValue);
-                }
             }
             finally
             {
@@ -578,11 +523,6 @@ namespace DevExpress.XtraBars
                 BarManager.AddLinkViews(menu.Items, LinksPersistInfo, true);
             }
             menu.Show(screenPoint);
-        }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            ShowPopup(Manager, screenPoint);
         }
 
         public void BeginInit()
@@ -685,16 +625,6 @@ namespace DevExpress.XtraBars
             this.manager = manager;
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public BarItem this[int index]
-        {
-            get { return items[index]; }
-        }
-
         public void Add(BarItem item)
         {
             item.Manager = manager;
@@ -747,7 +677,6 @@ namespace DevExpress.XtraBars
     public class BarManager : Component, ISupportInitialize
     {
         private readonly List<Control> strips = new List<Control>();
-        private Control form;
 
         public BarManager()
         {
@@ -774,11 +703,7 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; }
         public int MaxItemId { get; set; }
 
-        public Control Form
-        {
-            get { return form; }
-            set { form = value; }
-        }
+        public Control Form { get; set; }
 
         public void BeginInit()
         {
@@ -803,9 +728,7 @@ namespace DevExpress.XtraBars
                 if (!inMenu && !(view is ToolStripControlHost))
                 {
                     view.DisplayStyle = link.PaintStyle == BarItemPaintStyle.CaptionGlyph || link.Item.Glyph == null
-                                            ? ToolStripItemDisplayStyle.ImageAndText
-                                            : link.PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text
-                                            : ToolStripItemDisplayStyle.Image;
+                                            ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
                 }
                 target.Add(view);
                 link.Item.AddView(view);
@@ -814,7 +737,7 @@ namespace DevExpress.XtraBars
 
         private void BuildBars()
         {
-            if (form == null || Bars.Count == 0)
+            if (Form == null || Bars.Count == 0)
             {
                 return;
             }
@@ -851,7 +774,7 @@ namespace DevExpress.XtraBars
             {
                 MenuStrip menu = new MenuStrip { Text = MainMenu.Text };
                 AddLinkViews(menu.Items, MainMenu.LinksPersistInfo, true);
-                Form asForm = form as Form;
+                Form asForm = Form as Form;
                 if (asForm != null)
                 {
                     asForm.MainMenuStrip = menu;
@@ -870,11 +793,11 @@ namespace DevExpress.XtraBars
             }
             foreach (Control strip in strips)
             {
-                form.Controls.Add(strip);
+                Form.Controls.Add(strip);
             }
 
             // A control added to the form later (such as a docked document) must be laid out after the bars.
-            form.ControlAdded += delegate(object sender, ControlEventArgs e)
+            Form.ControlAdded += delegate(object sender, ControlEventArgs e)
             {
                 if (!strips.Contains(e.Control))
                 {
@@ -885,7 +808,7 @@ namespace DevExpress.XtraBars
                 }
             };
 
-            Form keyForm = form as Form;
+            Form keyForm = Form as Form;
             if (keyForm != null)
             {
                 keyForm.KeyPreview = true;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors.Controls): editor buttons, look-up columns and the
-// item lists of the combo editors.
+// items of the image combo box.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -11,34 +11,14 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Kind of an editor button; only stored.</summary>
     public enum ButtonPredefines
     {
-        Ellipsis,
-        Down,
-        Up,
-        Left,
-        Right,
-        Combo,
-        Close,
-        OK,
-        Plus,
-        Minus,
-        Delete,
         Glyph,
-        SpinUp,
-        SpinDown,
-        SpinLeft,
-        SpinRight,
-        DropDown,
-        Clear,
-        Undo,
-        Redo,
-        Search
+        Combo
     }
 
-    /// <summary>A button of a button editor; the stand-in editors draw their own buttons, so this is only stored.</summary>
+    /// <summary>A button of a button editor; the stand-in editors have their own buttons, so this is only stored.</summary>
     public class EditorButton
     {
         public EditorButton()
-            : this(ButtonPredefines.Combo)
         {
         }
 
@@ -54,24 +34,14 @@ namespace DevExpress.XtraEditors.Controls
     {
     }
 
-    /// <summary>A column of a look-up editor's list; the first visible one is what the stand-in shows.</summary>
+    /// <summary>A column of a look-up editor's list; the first visible one is shown when no DisplayMember is set.</summary>
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo()
-        {
-        }
-
-        public LookUpColumnInfo(string fieldName, string caption)
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
+                                bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder)
         {
             FieldName = fieldName;
             Caption = caption;
-            Visible = true;
-        }
-
-        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString,
-                                bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder)
-            : this(fieldName, caption)
-        {
             Width = width;
             FormatType = formatType;
             FormatString = formatString;
@@ -94,27 +64,42 @@ namespace DevExpress.XtraEditors.Controls
     {
     }
 
-    /// <summary>A list that tells its owner editor when it changes.</summary>
-    public class NotifyingCollection<T> : Collection<T>
+    /// <summary>An item of an image combo box: the text shown, the value it stands for and its image.</summary>
+    public class ImageComboBoxItem
+    {
+        public ImageComboBoxItem(string description, object value, int imageIndex)
+        {
+            Description = description;
+            Value = value;
+            ImageIndex = imageIndex;
+        }
+
+        public string Description { get; set; }
+        public object Value { get; set; }
+        public int ImageIndex { get; set; }
+    }
+
+    /// <summary>The items of an image combo box; tells its owner when it changes.</summary>
+    public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
     {
         public event EventHandler CollectionChanged;
 
-        public void AddRange(IEnumerable<T> items)
+        public void AddRange(ImageComboBoxItem[] items)
         {
-            foreach (T item in items)
+            foreach (ImageComboBoxItem item in items)
             {
                 Items.Add(item);
             }
             OnCollectionChanged();
         }
 
-        protected override void InsertItem(int index, T item)
+        protected override void InsertItem(int index, ImageComboBoxItem item)
         {
             base.InsertItem(index, item);
             OnCollectionChanged();
         }
 
-        protected override void SetItem(int index, T item)
+        protected override void SetItem(int index, ImageComboBoxItem item)
         {
             base.SetItem(index, item);
             OnCollectionChanged();
@@ -139,44 +124,5 @@ namespace DevExpress.XtraEditors.Controls
                 CollectionChanged(this, EventArgs.Empty);
             }
         }
-    }
-
-    /// <summary>The items of a combo box editor (any objects, shown by ToString).</summary>
-    public class ComboBoxItemCollection : NotifyingCollection<object>
-    {
-    }
-
-    /// <summary>An item of an image combo box: the text shown, the value it stands for and its image.</summary>
-    public class ImageComboBoxItem
-    {
-        public ImageComboBoxItem()
-            : this(string.Empty, null, -1)
-        {
-        }
-
-        public ImageComboBoxItem(string description, object value, int imageIndex)
-        {
-            Description = description;
-            Value = value;
-            ImageIndex = imageIndex;
-        }
-
-        public ImageComboBoxItem(string description, object value)
-            : this(description, value, -1)
-        {
-        }
-
-        public string Description { get; set; }
-        public object Value { get; set; }
-        public int ImageIndex { get; set; }
-
-        public override string ToString()
-        {
-            return Description;
-        }
-    }
-
-    public class ImageComboBoxItemCollection : NotifyingCollection<ImageComboBoxItem>
-    {
     }
 }

@@ -1,6 +1,4 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraTab): a tab control and its pages on the Windows Forms TabControl.
-using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -20,27 +18,12 @@ namespace DevExpress.XtraTab
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return owner.TabPages.Count; }
-        }
-
-        public XtraTabPage this[int index]
-        {
-            get { return (XtraTabPage)owner.TabPages[index]; }
-        }
-
         /// <summary>Adds a new page with the given text and returns it.</summary>
         public XtraTabPage Add(string text)
         {
             XtraTabPage page = new XtraTabPage { Text = text };
             owner.TabPages.Add(page);
             return page;
-        }
-
-        public void Add(XtraTabPage page)
-        {
-            owner.TabPages.Add(page);
         }
 
         public void AddRange(XtraTabPage[] pages)
@@ -53,19 +36,9 @@ namespace DevExpress.XtraTab
             owner.TabPages.Insert(index, page);
         }
 
-        public void Remove(XtraTabPage page)
-        {
-            owner.TabPages.Remove(page);
-        }
-
         public void Clear()
         {
             owner.TabPages.Clear();
-        }
-
-        public int IndexOf(XtraTabPage page)
-        {
-            return owner.TabPages.IndexOf(page);
         }
     }
 
@@ -77,8 +50,6 @@ namespace DevExpress.XtraTab
         {
             pages = new XtraTabPageCollection(this);
         }
-
-        public event EventHandler SelectedPageChanged;
 
         public new XtraTabPageCollection TabPages
         {
@@ -98,27 +69,12 @@ namespace DevExpress.XtraTab
             }
         }
 
-        public int SelectedTabPageIndex
-        {
-            get { return SelectedIndex; }
-            set { SelectedIndex = value; }
-        }
-
         public void BeginInit()
         {
         }
 
         public void EndInit()
         {
-        }
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            if (SelectedPageChanged != null)
-            {
-                SelectedPageChanged(this, e);
-            }
         }
     }
 }
