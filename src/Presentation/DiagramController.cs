@@ -690,6 +690,16 @@ namespace ImageEditor.Presentation
             ChangeNumberOfNumberedLabel(numberedLabel.Id, DomainDocument.GetNumberedLabelNumber(numberedLabel));
             break;
           }
+        // Every label after a removed one moves up a place, so its number is recomputed.
+        case System.ComponentModel.ListChangedType.ItemDeleted:
+          {
+            for (int index = e.NewIndex; index < DomainDocument.NumberedLabels.Count; index++)
+            {
+              NumberedLabel numberedLabel = DomainDocument.NumberedLabels[index];
+              ChangeNumberOfNumberedLabel(numberedLabel.Id, DomainDocument.GetNumberedLabelNumber(numberedLabel));
+            }
+            break;
+          }
       }
     }
 

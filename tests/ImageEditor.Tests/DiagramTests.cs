@@ -100,6 +100,7 @@ namespace ImageEditor.Tests
             Press(Keys.Delete);
             Assert.Null(controller.ActiveDocument.ActiveLayer.GetChildFromUniqueId(first.Id));
             Assert.DoesNotContain(first, document.NumberedLabels);
+            Assert.Equal("1", Shape(document.NumberedLabels[0].Id).Labels.DefaultLabel.Text);
             Assert.Equal(0, view.Selection.NodesCount);
 
             Click(new PointF(70, 220), MouseButtons.Left);
