@@ -188,7 +188,14 @@ namespace DevExpress.XtraBars
         public bool Enabled
         {
             get { return enabled; }
-            set { enabled = value; UpdateViews(); }
+            set
+            {
+                if (enabled != value)
+                {
+                    enabled = value;
+                    UpdateViews();
+                }
+            }
         }
 
         public BarItemVisibility Visibility

@@ -85,7 +85,7 @@ namespace ImageEditor.Tests
             Document document = new Document { BackgroundImage = Picture(8, 8, Color.Blue), NeedToSaveBackgroundImage = true };
             document.FileName = Path.Combine(folder, "missing", "x.mif");
 
-            Assert.Equal("x", Assert.ThrowsAny<Exception>(() => DocumentRepository.Save(document)).ToString());
+            Assert.ThrowsAny<Exception>(() => DocumentRepository.Save(document));
             Assert.True(document.NeedToSaveBackgroundImage);
 
             document.FileName = Path.Combine(folder, "x.mif");

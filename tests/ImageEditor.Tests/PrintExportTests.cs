@@ -142,6 +142,42 @@ namespace ImageEditor.Tests
         }
 
         [Fact]
+        public void GenerationOptionsReachTheControllerOnlyWhenSaved()
+        {
+            DiagramController controller = Open(CreateDocument());
+            var viewModel = new PrintAndExporterViewModel(controller);
+
+            viewModel.LayoutViewModel.LayoutOptions.LegendHorizontalPosition = LayoutHorizontalPosition.Left;
+            viewModel.TextViewModel.TextOptions.CaptionFontSize = 20;
+            Assert.Equal(LayoutHorizontalPosition.Right, controller.PrintDocumentLayoutOptions.LegendHorizontalPosition);
+            Assert.NotEqual(20, controller.PrintDocumentTextOptions.CaptionFontSize);
+
+            viewModel.SaveOptions();
+            Assert.Equal(LayoutHorizontalPosition.Left, controller.PrintDocumentLayoutOptions.LegendHorizontalPosition);
+            Assert.Equal(20, controller.PrintDocumentTextOptions.CaptionFontSize);
+        }
+
+        [Fact]
+        public void QualityCanOnlyBeSetForJpeg()
+        {
+            var viewModel = new ImageFormatOptionsViewModel();
+            using (var form = new Form())
+            using (var view = new ImageFormatOptionsView(viewModel))
+            {
+                form.Controls.Add(view);
+                form.Show();
+                var format = (DevExpress.XtraEditors.BaseEdit) view.Controls.Find("guiImageFormatLookUpEdit", true)[0];
+                Control quality = view.Controls.Find("guiQualitySpinEdit", true)[0];
+                Assert.True(quality.Enabled);
+
+                format.EditValue = "Png";
+
+                Assert.Equal(ImageSaveFormat.Png, viewModel.ImageSaveFormat);
+                Assert.False(quality.Enabled);
+            }
+        }
+
+        [Fact]
         public void BasicCopyTurnsTheTextsBackOnWhenTheCopyFails()
         {
             Document document = CreateDocument();
