@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using ImageEditor.Model;
@@ -20,6 +22,11 @@ namespace ImageEditor.Infrastructure
         /// <returns>True if data present in clipboard and is image</returns>
         public static bool ContainsImage()
         {
+            if (IsUnix)
+            {
+                return Encoding.ASCII.GetString(ReadXclip("TARGETS")).Contains("image/png");
+            }
+
             return Clipboard.ContainsImage();
         }
 
@@ -29,6 +36,21 @@ namespace ImageEditor.Infrastructure
         /// <returns>image if data is image otherwise null</returns>
         public static Image GetImageFromClipboard()
         {
+            if (IsUnix)
+            {
+                byte[] png = ReadXclip("image/png");
+                if (png.Length == 0)
+                {
+                    return null;
+                }
+
+                using (var stream = new MemoryStream(png))
+                using (Image image = Image.FromStream(stream))
+                {
+                    return new Bitmap(image);
+                }
+            }
+
             if (Clipboard.ContainsImage())
             {
                 return Clipboard.GetImage();
@@ -80,6 +102,34 @@ namespace ImageEditor.Infrastructure
         #endregion
 
         #region Private members
+
+        /// <summary>
+        /// Mono's X11 clipboard carries no pictures, so outside Windows they go through xclip.
+        /// </summary>
+        static readonly bool IsUnix = Environment.OSVersion.Platform == PlatformID.Unix;
+
+        /// <summary>
+        /// Reads the clipboard in the given target through xclip; empty when it has none.
+        /// </summary>
+        private static byte[] ReadXclip(string target)
+        {
+            var startInfo = new ProcessStartInfo("xclip", "-selection clipboard -o -t " + target) { UseShellExecute = false, RedirectStandardOutput = true };
+
+            using (Process xclip = Process.Start(startInfo))
+            using (var output = new MemoryStream())
+            {
+                var copy = xclip.StandardOutput.BaseStream.CopyToAsync(output);
+
+                // The program may own the clipboard itself and must answer xclip meanwhile.
+                while (!xclip.HasExited)
+                {
+                    Application.DoEvents();
+                }
+
+                copy.Wait();
+                return xclip.ExitCode == 0 ? output.ToArray() : new byte[0];
+            }
+        }
 
         const string LegendFormatString = "{0}{1}{2}{3}";
         const string Tab = "\t";

@@ -112,6 +112,29 @@ namespace ImageEditor.Tests
         }
 
         [Fact]
+        public void NewDocumentFromClipboardTakesThePictureCopiedInTheProgram()
+        {
+            using (new DialogHandler(form => DialogResult.Cancel))
+            {
+                controller.NewDocument(SavePicture(40, 30));
+            }
+
+            DiagramController diagram = controller.DocumentViewModel.DiagramController;
+            Size page = diagram.CreateImageExporter(diagram.PrintDocumentTextOptions, diagram.PrintDocumentLayoutOptions).RenderToBitmap().Size;
+            diagram.CreateImageAndCopyToClipboard(true);
+            Document open = controller.CurrentDocument;
+
+            using (var handler = new DialogHandler(form => DialogResult.No, form => DialogResult.Cancel))
+            {
+                controller.NewDocumentFromClipboard();
+                Assert.Equal(2, handler.Answered);
+            }
+
+            Assert.NotSame(open, controller.CurrentDocument);
+            Assert.Equal(page, controller.CurrentDocument.BackgroundImage.Size);
+        }
+
+        [Fact]
         public void ParserReadsNamedArguments()
         {
             var parser = new CommandLineArgumentsParser(new[] { "-ACTION:create", "/file:/tmp/a.png", "-leeg", "los" });

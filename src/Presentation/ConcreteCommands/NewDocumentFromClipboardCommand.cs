@@ -14,8 +14,8 @@ namespace ImageEditor.Presentation.ConcreteCommands
 
         public override void Execute()
         {
-            // The controller closes the current document before reading the clipboard, and creates
-            // nothing if there is no image.
+            // The controller checks the clipboard for an image before it closes the current
+            // document, and creates nothing if there is none.
             this.applicationController.NewDocumentFromClipboard();
         }
 
