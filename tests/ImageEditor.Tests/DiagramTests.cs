@@ -65,6 +65,12 @@ namespace ImageEditor.Tests
             Assert.Equal(Guid.Empty, arrow.EndShapeId);
             Assert.Equal("L" + controller.AppareanceOptions.CurrentColorCombination.Id, Shape(arrow.Id).StyleSheetName);
 
+            // Moving the label takes the arrow's start along.
+            controller.EnableSelectorTool();
+            Drag(new PointF(Area(Shape(label.Id)).Left + 3, center.Y), new PointF(Area(Shape(label.Id)).Left + 23, center.Y + 30));
+            Assert.Equal(new PointF(center.X + 20, center.Y + 30), Center(Shape(label.Id)));
+            Assert.Equal(Center(Shape(label.Id)), new PointF(((NLineShape)Shape(arrow.Id)).StartPoint.X, ((NLineShape)Shape(arrow.Id)).StartPoint.Y));
+
             controller.EnableTextTool();
             Drag(new PointF(50, 200), new PointF(150, 260));
             TextBox editor = view.Controls.OfType<TextBox>().Single();

@@ -326,6 +326,19 @@ namespace Nevron.Diagram
             }
         }
 
+        internal void MovePlugsOn(ICollection<NShape> shapes, float dx, float dy)
+        {
+            bool start = StartPlug.Port != null && shapes.Contains(StartPlug.Port.Shape);
+            bool end = EndPlug.Port != null && shapes.Contains(EndPlug.Port.Shape);
+
+            if (start || end)
+            {
+                StartPoint = start ? new NPointF(StartPoint.X + dx, StartPoint.Y + dy) : StartPoint;
+                EndPoint = end ? new NPointF(EndPoint.X + dx, EndPoint.Y + dy) : EndPoint;
+                OnChanged();
+            }
+        }
+
         internal override void Translate(float dx, float dy)
         {
             StartPoint = new NPointF(StartPoint.X + dx, StartPoint.Y + dy);

@@ -1,6 +1,7 @@
 // Stand-in for Nevron Diagram for .NET (Nevron.Diagram.WinForm): the control that shows a drawing
 // document fitted to its size and lets the enabled tools select, move, delete, draw and edit shapes.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
@@ -206,9 +207,16 @@ namespace Nevron.Diagram.WinForm
 
             if (moving)
             {
-                foreach (NShape shape in Selection.Shapes.Where(x => (x.Protection & NAbilities.Move) == 0))
+                List<NShape> moved = Selection.Shapes.Where(x => (x.Protection & NAbilities.Move) == 0).ToList();
+                foreach (NShape shape in moved)
                 {
                     shape.Translate(point.X - lastPoint.X, point.Y - lastPoint.Y);
+                }
+
+                // A line that is not moved itself keeps its ends on the moved shapes they are connected to.
+                foreach (NLineShape line in document.Layers.SelectMany(x => x).OfType<NLineShape>().Where(x => !moved.Contains(x)))
+                {
+                    line.MovePlugsOn(moved, point.X - lastPoint.X, point.Y - lastPoint.Y);
                 }
             }
 
