@@ -189,14 +189,6 @@ namespace ImageEditor.Tests
             }
         }
 
-        private sealed class FakeUserSession : IUserSession
-        {
-            public UserInfo UserInfo
-            {
-                get { return null; }
-            }
-        }
-
         private sealed class FakeLicenseManager : ILicenseManager, ILicenseFormsFactory
         {
             public ILicenseFormsFactory LicenseFormsFactory

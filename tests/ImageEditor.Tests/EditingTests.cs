@@ -34,7 +34,7 @@ namespace ImageEditor.Tests
 
         public void Dispose()
         {
-            using (new DialogAnswerer(DialogResult.No))
+            using (new DialogHandler(DialogResult.No))
             {
                 mainForm.Close();
             }
@@ -122,7 +122,7 @@ namespace ImageEditor.Tests
             File.WriteAllText(Path.Combine(folder, "broken.mif"), "no archive");
 
             bool closed;
-            using (var answerer = new DialogAnswerer(answers))
+            using (var answerer = new DialogHandler(answers))
             {
                 closed = controller.CloseDocument();
                 Assert.Equal(answers.Length, answerer.Answered);
@@ -154,7 +154,7 @@ namespace ImageEditor.Tests
             Assert.True(addArrow.Enabled);
             Assert.True(close.Enabled);
 
-            using (new DialogAnswerer(DialogResult.No))
+            using (new DialogHandler(DialogResult.No))
             {
                 close.Execute();
             }
@@ -178,7 +178,7 @@ namespace ImageEditor.Tests
                 bitmap.Save(imageFile, System.Drawing.Imaging.ImageFormat.Png);
             }
 
-            using (new DialogAnswerer(DialogResult.Cancel))
+            using (new DialogHandler(DialogResult.Cancel))
             {
                 controller.NewDocument(imageFile);
             }
@@ -194,53 +194,6 @@ namespace ImageEditor.Tests
         private static string ShapeText(DiagramController diagram, Guid id)
         {
             return (diagram.ActiveDocument.ActiveLayer.GetChildFromUniqueId(id) as NShape).Labels.DefaultLabel.Text;
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs that open while it lives, in turn, with the given results;
-        /// one more dialog than expected is cancelled so that a test cannot hang on it.
-        /// </summary>
-        private sealed class DialogAnswerer : IDisposable
-        {
-            private readonly Queue<DialogResult> answers;
-            private readonly Timer timer = new Timer { Interval = 50 };
-
-            public DialogAnswerer(params DialogResult[] answers)
-            {
-                this.answers = new Queue<DialogResult>(answers);
-                timer.Tick += Timer_Tick;
-                timer.Start();
-            }
-
-            public int Answered { get; private set; }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-
-            private void Timer_Tick(object sender, EventArgs e)
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
-
-                if (dialog != null)
-                {
-                    Answered++;
-                    dialog.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.Cancel;
-                }
-            }
-        }
-
-        private sealed class FakeUserSession : IUserSession
-        {
-            public UserInfo UserInfo { get { return null; } }
-        }
-
-        private sealed class FakeLicenseFormsFactory : ILicenseFormsFactory
-        {
-            public IEvaluationForm CreateEvaluationForm() { return null; }
-
-            public IRegistrationForm CreateRegistrationForm() { return null; }
         }
     }
 }

@@ -51,15 +51,5 @@ namespace ImageEditor.Tests
         {
             return control.Controls.Cast<Control>().Select(c => c.Text).ToList();
         }
-
-        private sealed class FakeUserSession : IUserSession
-        {
-            public FakeUserSession(UserInfo userInfo)
-            {
-                UserInfo = userInfo;
-            }
-
-            public UserInfo UserInfo { get; private set; }
-        }
     }
 }

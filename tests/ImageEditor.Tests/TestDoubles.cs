@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ImageEditor.Infrastructure;
+
+namespace ImageEditor.Tests
+{
+    /// <summary>
+    /// Answers the modal dialogs that open while it lives with the given functions in turn and
+    /// keeps the text of message boxes; further dialogs are cancelled.
+    /// </summary>
+    internal sealed class DialogHandler : IDisposable
+    {
+        private readonly Queue<Func<Form, DialogResult>> answers;
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public DialogHandler(params Func<Form, DialogResult>[] answers)
+        {
+            this.answers = new Queue<Func<Form, DialogResult>>(answers);
+            timer.Tick += Timer_Tick;
+            timer.Start();
+        }
+
+        public DialogHandler(params DialogResult[] answers)
+            : this(answers.Select(answer => (Func<Form, DialogResult>)(form => answer)).ToArray())
+        {
+        }
+
+        public int Answered { get; private set; }
+
+        public List<string> Messages { get; } = new List<string>();
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+
+        private void Timer_Tick(object sender, EventArgs e)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+            if (dialog == null)
+            {
+                return;
+            }
+
+            Answered++;
+            // Mono draws a message box's text itself and keeps it in this field.
+            FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (text != null)
+            {
+                Messages.Add((string)text.GetValue(dialog));
+            }
+
+            dialog.DialogResult = answers.Count > 0 ? answers.Dequeue()(dialog) : DialogResult.Cancel;
+        }
+    }
+
+    internal sealed class FakeUserSession : IUserSession
+    {
+        public FakeUserSession(UserInfo userInfo = null)
+        {
+            UserInfo = userInfo;
+        }
+
+        public UserInfo UserInfo { get; private set; }
+    }
+
+    internal sealed class FakeLicenseFormsFactory : ILicenseFormsFactory
+    {
+        public IEvaluationForm CreateEvaluationForm() { return null; }
+
+        public IRegistrationForm CreateRegistrationForm() { return null; }
+    }
+}
