@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Timers;
 using ImageEditor.Infrastructure.Licensing;
 using Infralution.Licensing;
@@ -257,8 +256,8 @@ namespace ImageEditor.Infrastructure
         /// </summary>
         public void OnBuyCommandExecute()
         {
-            // Opens the order page in the default browser through the shell.
-            Process.Start(string.Format("http://www.{0}/home/order", this.InternetDomain));
+            // Opens the order page in the default browser.
+            DesktopOpener.Open(string.Format("http://www.{0}/home/order", this.InternetDomain));
         }
 
         /// <summary>
@@ -286,7 +285,7 @@ namespace ImageEditor.Infrastructure
         /// </summary>
         public void OnMoreInformationCommandExecute()
         {
-            Process.Start(string.Format("http://www.{0}", this.InternetDomain));
+            DesktopOpener.Open(string.Format("http://www.{0}", this.InternetDomain));
         }
 
         /// <summary>

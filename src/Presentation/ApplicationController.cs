@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -359,20 +358,10 @@ namespace ImageEditor.Presentation
         /// </summary>
         internal void ShowHelp()
         {
-            // The help file is expected in a help folder next to the executable; Process.Start
-            // opens it with the program registered for .chm files.
+            // The help file is expected in a help folder next to the executable; it opens with the
+            // program registered for .chm files.
             string helpFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "help", "manual.chm");
-            Process helpFileStarter = new Process();
-            helpFileStarter.StartInfo.FileName = helpFile;
-            // Mono does not hand a document to the desktop's opener itself, so outside Windows the
-            // file goes to xdg-open.
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-            {
-                helpFileStarter.StartInfo.FileName = "xdg-open";
-                helpFileStarter.StartInfo.Arguments = "\"" + helpFile + "\"";
-            }
-
-            helpFileStarter.Start();
+            DesktopOpener.Open(helpFile);
         }
 
         /// <summary>

@@ -822,12 +822,9 @@ namespace ImageEditor.Presentation {
       // command is bound to it.
       SetupColorCombo();
       SetCommands();
-      // Command-line actions run only after all commands are registered and bound. They run inside
-      // the constructor, before the form is shown.
-      applicationController.ExecuteCommandLineCommands();
 
       // The licence check is left until the form is on screen, so any licence dialog it opens has
-      // a visible owner.
+      // a visible owner. The command-line actions run there, after the check.
       this.Shown += new EventHandler(Form1_Shown);      
     }
 
@@ -854,12 +851,14 @@ namespace ImageEditor.Presentation {
     
     /// <summary>
     /// The splash screen is closed first so it cannot cover the licence dialogs. Only Continue
-    /// keeps the program running. Stop, and any other result, exits the application.
+    /// keeps the program running and then runs the command-line actions, whose commands are all
+    /// registered and bound by now. Stop, and any other result, exits the application.
     /// </summary>
     private void Form1_Shown(object sender, System.EventArgs e) {
       ApplicationController.CloseSplashScreen(this);
       switch (licenseManager.CheckLicense(userSession)) {
         case CheckLicenseResult.Continue:
+          applicationController.ExecuteCommandLineCommands();
           break;
         case CheckLicenseResult.Stop:
         default:
