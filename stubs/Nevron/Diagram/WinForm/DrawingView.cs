@@ -72,8 +72,8 @@ namespace Nevron.Diagram.WinForm
         public ViewLayout ViewLayout { get; set; }
 
         /// <summary>
-        /// Puts a text box over the text shape; what is typed is written back to the shape when the
-        /// box closes (Enter, or leaving it).
+        /// Puts a text box over the text shape; what is typed is written to the shape as it is typed,
+        /// and the box closes on Enter or when it is left.
         /// </summary>
         public void BeginInplaceEdit(NShape shape)
         {
@@ -96,6 +96,7 @@ namespace Nevron.Diagram.WinForm
                     Bounds = Rectangle.Round(ToView(textShape.Bounds.ToRectangleF())),
                     Font = new Font(font.FontFamily, Math.Max(1, font.Size * ViewScale), font.Style, font.Unit)
                 };
+            editBox.TextChanged += (sender, e) => textShape.Text = ((TextBox)sender).Text;
             editBox.KeyDown += EditBox_KeyDown;
             editBox.Leave += EditBox_Leave;
 
