@@ -59,10 +59,10 @@ namespace ImageEditor.Infrastructure
                 {
                     InternalRead(reader, document);
                 }
-                catch (XmlException exception)
+                catch (Exception exception) when (exception is XmlException || exception is ArgumentException)
                 {
-                    // Only XmlException is wrapped. Other failures, such as a bad numbering type
-                    // from Enum.Parse, propagate unchanged.
+                    // Bad markup and a bad value, such as an unknown numbering type for Enum.Parse,
+                    // are both wrapped.
                     throw new DocumentReaderException("Error while reading xml file", exception);
                 }
             }

@@ -17,8 +17,8 @@ namespace ImageEditor.Infrastructure
 
 		public static Document Load(string fileName)
 		{
-			// Wrapper exceptions are turned into RepositoryException. Any other exception passes
-			// through unchanged.
+			// Wrapper exceptions and a background that is no picture are turned into
+			// RepositoryException. Any other exception passes through unchanged.
 			var document = new Document();
 
 			try
@@ -54,6 +54,11 @@ namespace ImageEditor.Infrastructure
 			catch (DocumentReaderException x)
 			{
 				throw new RepositoryException("The file contains errors.", RepositoryAction.Load, x);
+			}
+			catch (ArgumentException x)
+			{
+				// Image.FromStream throws this for a background that is no picture.
+				throw new RepositoryException("The background image is not a valid image.", RepositoryAction.Load, x);
 			}
 
 			// The file name is set only after a load that succeeded.

@@ -286,7 +286,8 @@ namespace ImageEditor.Presentation
             }
                         
             // A document with no file name yet asks for a location; an empty answer aborts the
-            // save.
+            // save, and a failed save gives the document back the name it had.
+            string previousFileName = this.CurrentDocument.FileName;
             if (string.IsNullOrEmpty(this.CurrentDocument.FileName))
             {
                 this.CurrentDocument.FileName = FileDialogHelper.GetProjectSaveLocation();
@@ -308,6 +309,7 @@ namespace ImageEditor.Presentation
             catch (RepositoryException)
             {
                 GiveErrorMessage(string.Format(Properties.Resources.ErrorWhileSavingFile, this.CurrentDocument.FileName));
+                this.CurrentDocument.FileName = previousFileName;
                 return false;
             }
 
