@@ -16,19 +16,28 @@ namespace ImageEditor.Presentation
             // The editors are created here, so every binding below must come after this call.
             InitializeComponent();
 
-            // The maximum size can not exceed the original.
-            guiMaximumWidthSpinEdit.Properties.MaxValue = viewModel.OriginalWidth;
-            guiMaximumHeightSpinEdit.Properties.MaxValue = viewModel.OriginalHeight;
+            ShowOriginalAndOutputSize(viewModel);
 
             // DataBindings
             BindToViewModel(guiConstrainWidthCheckEdit, viewModel, ImageSizeOptionsViewModel.StrConstrainWidthPropertyName);
             BindToViewModel(guiMaximumWidthSpinEdit, viewModel, ImageSizeOptionsViewModel.StrMaximumWidthPropertyName);
             BindToViewModel(guiConstrainHeightCheckEdit, viewModel, ImageSizeOptionsViewModel.StrConstrainHeightPropertyName);
             BindToViewModel(guiMaximumHeightSpinEdit, viewModel, ImageSizeOptionsViewModel.StrMaximumHeightPropertyName);
-            guiOutputSizeLabelControl.Text = viewModel.OutputSizeString;
+
+            // The export dialog's other tabs change the original size while this view is hidden,
+            // so it is read again whenever the view comes into sight.
+            VisibleChanged += (sender, e) => ShowOriginalAndOutputSize(viewModel);
         }
 
         private const string StrEditValuePropertyName = "EditValue";
+
+        private void ShowOriginalAndOutputSize(ImageSizeOptionsViewModel viewModel)
+        {
+            // The maximum size can not exceed the original.
+            guiMaximumWidthSpinEdit.Properties.MaxValue = viewModel.OriginalWidth;
+            guiMaximumHeightSpinEdit.Properties.MaxValue = viewModel.OriginalHeight;
+            guiOutputSizeLabelControl.Text = viewModel.OutputSizeString;
+        }
 
         /// <summary>
         /// The view model raises no change notifications, so every change is written at once and

@@ -244,9 +244,9 @@ namespace ImageEditor.Presentation {
             // ratio. For example, 800x600 with a maximum of 400x400 gives width scale 2.0 and
             // height scale 1.5, so the output is 400x300.
             if(widthScale >= heightScale) {
-                // When neither axis is constrained, both scales are 1 and this branch applies,
-                // using MaximumWidth; GetOutputSize then reports the original size instead.
-                CalculatedWidth = MaximumWidth;
+                // When the width is not constrained its scale is 1 and this branch keeps the
+                // original width; when it is, the width scale gives MaximumWidth.
+                CalculatedWidth = ApplyScaleToValue(OriginalWidth, widthScale);
                 CalculatedHeight = ApplyScaleToValue(OriginalHeight, widthScale);
             } else {
                 CalculatedWidth = ApplyScaleToValue(OriginalWidth, heightScale);

@@ -63,9 +63,11 @@ namespace Nevron.Diagram.Layout
     }
 
     /// <summary>
-    /// Places shapes from the origin in rows of MaxOrdinal cells, left to right. A column is as wide
-    /// as its widest shape and a row as high as its tallest; the content sits at the near (top left)
-    /// corner of its cell; rows and columns are HorizontalSpacing and VerticalSpacing apart.
+    /// Places shapes in rows of MaxOrdinal cells, left to right, the first column Margin units in
+    /// from the origin, so a block moved up to that far left of its place still shows whole. A
+    /// column is as wide as its widest shape and a row as high as its tallest; the content sits at
+    /// the near (top left) corner of its cell; rows and columns are HorizontalSpacing and
+    /// VerticalSpacing apart.
     /// </summary>
     public class NFlowLayout
     {
@@ -88,6 +90,8 @@ namespace Nevron.Diagram.Layout
 
         public float VerticalSpacing { get; set; }
 
+        private const float Margin = 5;
+
         public void Layout(NNodeList nodes, NLayoutContext context)
         {
             List<N2DShape> shapes = nodes.OfType<N2DShape>().ToList();
@@ -104,7 +108,7 @@ namespace Nevron.Diagram.Layout
             {
                 List<N2DShape> row = shapes.Skip(rowStart).Take(columns).ToList();
                 float rowHeight = row.Max(x => x.Height);
-                float x = 0;
+                float x = Margin;
 
                 for (int column = 0; column < row.Count; column++)
                 {
