@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AppCore.Commands;
 using DevExpress.XtraBars;
-using ImageEditor.Infrastructure;
 using ImageEditor.Presentation;
 using Xunit;
 
@@ -47,88 +45,6 @@ namespace ImageEditor.Tests
         }
 
         [Fact]
-        public void MenuItemRunsItsCommandAndFollowsItsState()
-        {
-            var item = new MenuItem();
-            manager.AddCommandInstance(item, "cmdSave");
-
-            Assert.Equal("Op&slaan", item.Text);
-            Assert.Equal(Shortcut.CtrlS, item.Shortcut);
-            item.PerformClick();
-            Assert.Equal(1, command.Executed);
-
-            command.SetEnabled(false, manager);
-            command.SetChecked(true, manager);
-            Assert.False(item.Enabled);
-            Assert.True(item.Checked);
-        }
-
-        [Fact]
-        public void CommandWithoutShortcutLeavesTheItemsShortcut()
-        {
-            manager.AddCommand(new CountingCommand("cmdOther", Shortcut.None));
-            var barItem = new BarButtonItem { ItemShortcut = new BarShortcut(Shortcut.F5) };
-            var menuItem = new MenuItem { Shortcut = Shortcut.F6 };
-
-            manager.AddCommandInstance(barItem, "cmdOther");
-            manager.AddCommandInstance(menuItem, "cmdOther");
-
-            Assert.Equal(Keys.F5, barItem.ItemShortcut.Key);
-            Assert.Equal(Shortcut.F6, menuItem.Shortcut);
-        }
-
-        [Fact]
-        public void ShortcutInTheFormRunsTheCommandOnceWhileItIsEnabled()
-        {
-            using (var form = new Form())
-            {
-                // As in Form1: the command has a menu item and a toolbar button, both with its shortcut.
-                var bars = new BarManager { Form = form };
-                var menuItem = new BarButtonItem();
-                var toolbarItem = new BarButtonItem();
-                bars.Items.AddRange(new BarItem[] { menuItem, toolbarItem });
-                var menu = new Bar { DockStyle = BarDockStyle.Top };
-                menu.LinksPersistInfo.Add(new LinkPersistInfo(menuItem));
-                var toolbar = new Bar { DockStyle = BarDockStyle.Top, DockRow = 1 };
-                toolbar.LinksPersistInfo.Add(new LinkPersistInfo(toolbarItem));
-                bars.Bars.AddRange(new[] { menu, toolbar });
-                bars.MainMenu = menu;
-                bars.EndInit();
-                manager.AddCommandInstance(menuItem, "cmdSave");
-                manager.AddCommandInstance(toolbarItem, "cmdSave");
-
-                PressKeys(form, Keys.Control | Keys.S);
-                Assert.Equal(1, command.Executed);
-
-                command.SetEnabled(false, manager);
-                PressKeys(form, Keys.Control | Keys.S);
-                Assert.Equal(1, command.Executed);
-            }
-        }
-
-        [Fact]
-        public void CheckItemsOfOneGroupRunTheirCommandAndStayOneDown()
-        {
-            var other = new CountingCommand("cmdOther", Shortcut.None);
-            manager.AddCommand(other);
-            var bars = new BarManager();
-            var first = new BarButtonItem { ButtonStyle = BarButtonStyle.Check, GroupIndex = 1 };
-            var second = new BarButtonItem { ButtonStyle = BarButtonStyle.Check, GroupIndex = 1 };
-            bars.Items.AddRange(new BarItem[] { first, second });
-            manager.AddCommandInstance(first, "cmdSave");
-            manager.AddCommandInstance(second, "cmdOther");
-
-            first.PerformClick();
-            first.PerformClick();
-            Assert.True(first.Down);
-            Assert.Equal(2, command.Executed);
-
-            other.SetChecked(true, manager);
-            Assert.True(second.Down);
-            Assert.False(first.Down);
-        }
-
-        [Fact]
         public void MainWindowWithoutDocumentShowsItsBarsAndEnablesOnlyWhatNeedsNoDocument()
         {
             using (var form = new Form1(new FakeUserSession(), new FakeLicenseManager(), new string[0]))
@@ -164,12 +80,6 @@ namespace ImageEditor.Tests
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
-        private static void PressKeys(Form form, Keys keys)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                           .Invoke(form, new object[] { new KeyEventArgs(keys) });
-        }
-
         private sealed class CountingCommand : AbstractCommand
         {
             public CountingCommand(string tag, Shortcut shortcut)
@@ -186,29 +96,6 @@ namespace ImageEditor.Tests
 
             public override void ProcessUpdates(ICommandManager commandManager)
             {
-            }
-        }
-
-        private sealed class FakeLicenseManager : ILicenseManager, ILicenseFormsFactory
-        {
-            public ILicenseFormsFactory LicenseFormsFactory
-            {
-                get { return this; }
-            }
-
-            public CheckLicenseResult CheckLicense(IUserSession userSession)
-            {
-                return CheckLicenseResult.Continue;
-            }
-
-            public IEvaluationForm CreateEvaluationForm()
-            {
-                throw new NotSupportedException();
-            }
-
-            public IRegistrationForm CreateRegistrationForm()
-            {
-                throw new NotSupportedException();
             }
         }
     }

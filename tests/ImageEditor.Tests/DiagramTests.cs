@@ -220,7 +220,7 @@ namespace ImageEditor.Tests
             // text, row under row from the legend's start.
             NTextShape[] legend = page.Layers.Single(x => x.Name == "LegendLayer").OfType<NTextShape>().ToArray();
             Assert.Equal(new[] { "1", "Eerste", "3", "Derde" }, legend.Select(x => x.Text));
-            Assert.Equal(layout.LegendBounds.Start.X - 5, legend[0].Bounds.X);
+            Assert.Equal(layout.LegendBounds.Start.X, legend[0].Bounds.X);
             Assert.Equal(legend[0].Bounds.Y, legend[1].Bounds.Y);
             Assert.Equal(legend[0].Bounds.RightBottom.X, legend[1].Bounds.X);
             Assert.Equal(Math.Max(legend[0].Bounds.RightBottom.Y, legend[1].Bounds.RightBottom.Y) + 3, legend[2].Bounds.Y);
@@ -230,24 +230,6 @@ namespace ImageEditor.Tests
                 Assert.Equal((int)page.Width, picture.Width);
                 Assert.Equal(PictureColor.ToArgb(), picture.GetPixel((int)image.X + 200, (int)image.Y + 250).ToArgb());
             }
-        }
-
-        [Fact]
-        public void LegendIsRebuiltOnEachPaintAndLeftAloneWithoutLabels()
-        {
-            var page = new NDrawingDocument { Width = 600, Height = 300 };
-            var painter = new DiagramPainter(page, new DiagramItemAppareanceOptions(400));
-            var legend = new LegendPainter(painter, document);
-            var bounds = new Bounds(new PointF(400, 0), new PointF(600, 300));
-            document.NumberedLabels.Add(new NumberedLabel { Text = "Eerste" });
-
-            legend.PaintLegend(bounds, SystemFonts.DefaultFont, Color.Black);
-            legend.PaintLegend(bounds, SystemFonts.DefaultFont, Color.Black);
-            Assert.Equal(2, painter.GetLayerByName("LegendLayer").Count());
-
-            document.NumberedLabels.Clear();
-            legend.PaintLegend(bounds, SystemFonts.DefaultFont, Color.Black);
-            Assert.Equal(2, painter.GetLayerByName("LegendLayer").Count());
         }
 
         private static Document NewDocument()

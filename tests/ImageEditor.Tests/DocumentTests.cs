@@ -12,7 +12,7 @@ using Xunit;
 namespace ImageEditor.Tests
 {
     /// <summary>
-    /// The document model, the .mif files of DocumentRepository and ImageHelper.
+    /// The document model and the .mif files of DocumentRepository.
     /// </summary>
     [Collection("UI")]
     public class DocumentTests : IDisposable
@@ -85,7 +85,7 @@ namespace ImageEditor.Tests
             Document document = new Document { BackgroundImage = Picture(8, 8, Color.Blue), NeedToSaveBackgroundImage = true };
             document.FileName = Path.Combine(folder, "missing", "x.mif");
 
-            Assert.ThrowsAny<Exception>(() => DocumentRepository.Save(document));
+            Assert.Throws<DirectoryNotFoundException>(() => DocumentRepository.Save(document));
             Assert.True(document.NeedToSaveBackgroundImage);
 
             document.FileName = Path.Combine(folder, "x.mif");
@@ -186,33 +186,6 @@ namespace ImageEditor.Tests
             document.NumberedLabels.Remove(label);
 
             Assert.Equal(new[] { Guid.Empty, Guid.Empty, Guid.Empty, text.Id }, new[] { loop.StartShapeId, loop.EndShapeId, toText.StartShapeId, toText.EndShapeId });
-        }
-
-        [Theory]
-        [InlineData(null, ImageLoaderExceptionReason.SourceFileDoesNotExist)]
-        [InlineData("", ImageLoaderExceptionReason.ImageIsEmpty)]
-        [InlineData("geen afbeelding", ImageLoaderExceptionReason.InvalidFormat)]
-        public void LoadImageTellsWhyAFileIsNoPicture(string content, ImageLoaderExceptionReason reason)
-        {
-            string fileName = Path.Combine(folder, "picture.png");
-            if (content != null)
-            {
-                File.WriteAllText(fileName, content);
-            }
-
-            Assert.Equal(reason, Assert.Throws<ImageLoaderException>(() => ImageHelper.LoadImage(fileName)).Reason);
-        }
-
-        [Fact]
-        public void ResizeWithMarginPutsWhiteBorderAroundThePicture()
-        {
-            using (Bitmap resized = (Bitmap)ImageHelper.Resize(Picture(40, 20, Color.Red), new Size(20, 10), 5))
-            {
-                Assert.Equal(new Size(30, 20), resized.Size);
-                Assert.Equal(
-                    new[] { Color.White, Color.Red, Color.Red, Color.White }.Select(c => c.ToArgb()),
-                    new[] { resized.GetPixel(4, 4), resized.GetPixel(5, 5), resized.GetPixel(24, 14), resized.GetPixel(25, 15) }.Select(c => c.ToArgb()));
-            }
         }
 
         private static Bitmap Picture(int width, int height, Color color)

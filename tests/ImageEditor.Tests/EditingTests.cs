@@ -3,25 +3,28 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
-using AppCore.Commands;
 using ImageEditor.Infrastructure;
 using ImageEditor.Model;
 using ImageEditor.Presentation;
-using ImageEditor.Presentation.ConcreteCommands;
+using ImageEditor.Properties;
 using Nevron.Diagram;
 using Xunit;
 
 namespace ImageEditor.Tests
 {
     /// <summary>
-    /// The properties panel, Sluiten and the arrow and close commands, on a document opened the
-    /// way Bestand > Nieuw does it.
+    /// The properties panel, Openen, Opslaan, Sluiten and Afsluiten, on a document opened the way
+    /// Bestand > Nieuw or Openen does it.
     /// </summary>
     [Collection("UI")]
     public class EditingTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "editing-tests-" + Guid.NewGuid().ToString("N"));
+        // The folder stays, because the file dialogs open the next time in the folder of the
+        // file last chosen, and Mono's dialog stops on a folder that is gone.
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "editing-tests");
         private readonly Form mainForm = new Form();
         private readonly ApplicationController controller;
 
@@ -40,7 +43,10 @@ namespace ImageEditor.Tests
             }
 
             mainForm.Dispose();
-            Directory.Delete(folder, true);
+            foreach (string file in Directory.GetFiles(folder))
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
@@ -134,36 +140,126 @@ namespace ImageEditor.Tests
             Assert.Equal(fileName == "saved.mif", File.Exists(Path.Combine(folder, "saved.mif")));
         }
 
-        [Fact]
-        public void ArrowAndCloseCommandsFollowTheOpenDocument()
+        /// <summary>
+        /// Afsluiten asks to save first and ends the program unless the answer is Cancel. Another
+        /// window refuses the exit, so that this test process goes on.
+        /// </summary>
+        [Theory]
+        [InlineData(DialogResult.Cancel)]
+        [InlineData(DialogResult.No)]
+        public void CloseApplicationAsksToSaveFirst(DialogResult answer)
         {
-            var manager = new CommandManager();
-            var addArrow = new AddArrowCommand("cmdAddArrow", "&Pijl", "", "", "", Shortcut.Ctrl2, controller);
-            var close = new CloseDocumentCommand("cmdCloseDocument", "&Sluiten", "", "", "", Shortcut.CtrlF4, controller);
-            manager.AddCommand(addArrow);
-            manager.AddCommand(close);
-
-            addArrow.ProcessUpdates(manager);
-            close.ProcessUpdates(manager);
-            Assert.False(addArrow.Enabled);
-            Assert.False(close.Enabled);
-
             OpenNewDocument();
-            addArrow.ProcessUpdates(manager);
-            close.ProcessUpdates(manager);
-            Assert.True(addArrow.Enabled);
-            Assert.True(close.Enabled);
+            bool exiting = false;
 
-            using (new DialogHandler(DialogResult.No))
+            using (var otherWindow = new Form())
+            using (var answerer = new DialogHandler(answer))
             {
-                close.Execute();
+                otherWindow.FormClosing += (sender, e) =>
+                {
+                    exiting |= e.CloseReason == CloseReason.ApplicationExitCall;
+                    e.Cancel = true;
+                };
+                otherWindow.Show();
+                controller.CloseApplication();
+                Assert.Equal(1, answerer.Answered);
             }
 
-            Assert.Null(controller.CurrentDocument);
-            addArrow.ProcessUpdates(manager);
-            close.ProcessUpdates(manager);
-            Assert.False(addArrow.Enabled);
-            Assert.False(close.Enabled);
+            bool stays = answer == DialogResult.Cancel;
+            Assert.Equal(stays, controller.CurrentDocument != null);
+            Assert.Equal(!stays, exiting);
+        }
+
+        /// <summary>
+        /// Openen... opens a saved project; a file that is no archive, a background that is no
+        /// picture and an unknown numbering type each give the message and leave no document.
+        /// </summary>
+        [Theory]
+        [InlineData(null, null)]
+        [InlineData("<Document />", "geen afbeelding")]
+        [InlineData("<Document><NumberedLabelsNumberingType>Roman</NumberedLabelsNumberingType></Document>", null)]
+        [InlineData("", null)]
+        public void OpenDocumentOpensAProjectOrSaysItCanNot(string documentXml, string background)
+        {
+            string fileName = Path.Combine(folder, "project.mif");
+            DocumentRepository.Save(new Document { BackgroundImage = new Bitmap(20, 10), NeedToSaveBackgroundImage = true, Caption = "Titel", FileName = fileName });
+            if (documentXml == "")
+            {
+                File.WriteAllText(fileName, "geen archief");
+            }
+            else if (documentXml != null)
+            {
+                File.Delete(fileName);
+                using (var zipper = new Zipper(fileName))
+                {
+                    zipper.AddToZip("document.xml", null, new MemoryStream(Encoding.UTF8.GetBytes(documentXml)));
+                    if (background != null)
+                    {
+                        zipper.AddToZip("background.image", null, new MemoryStream(Encoding.UTF8.GetBytes(background)));
+                    }
+
+                    zipper.SaveZip();
+                }
+            }
+
+            using (var answerer = new DialogHandler(DialogHandler.ChooseFile(fileName)))
+            {
+                controller.OpenDocument();
+                Assert.Equal(documentXml == null ? new string[0] : new[] { string.Format(Resources.OpenProjectErrorText, fileName) }, answerer.Messages);
+            }
+
+            Assert.Equal(documentXml == null ? "Titel" : null, controller.CurrentDocument?.Caption);
+            Assert.Equal(documentXml == null, controller.DocumentView != null && mainForm.Controls.Contains(controller.DocumentView));
+        }
+
+        /// <summary>
+        /// A save that fails leaves the document without a name, so the next Opslaan... asks for
+        /// one again.
+        /// </summary>
+        [Fact]
+        public void FailedSaveAsksForANameAgainNextTime()
+        {
+            OpenNewDocument();
+            string notAProject = Path.Combine(folder, "tekst.mif");
+            File.WriteAllText(notAProject, "geen project");
+            string project = Path.Combine(folder, "nieuw.mif");
+
+            using (var answerer = new DialogHandler(DialogHandler.ChooseFile(notAProject), form => DialogResult.Yes, form => DialogResult.OK))
+            {
+                Assert.False(controller.SaveDocument());
+                Assert.Equal(new[] { string.Format(Resources.ErrorWhileSavingFile, notAProject) }, answerer.Messages.Skip(1));
+            }
+
+            using (new DialogHandler(DialogHandler.ChooseFile(project)))
+            {
+                Assert.True(controller.SaveDocument());
+            }
+
+            Assert.Equal(project, controller.CurrentDocument.FileName);
+            Assert.True(File.Exists(project));
+        }
+
+        /// <summary>
+        /// Text typed with the text tool is saved even while its edit box is still open.
+        /// </summary>
+        [Fact]
+        public void TextStillBeingTypedIsSaved()
+        {
+            DiagramController diagram = OpenNewDocument();
+            diagram.EnableTextTool();
+            Control view = diagram.ActiveView;
+            Mouse(view, "OnMouseDown", 50, 50);
+            Mouse(view, "OnMouseMove", 150, 100);
+            Mouse(view, "OnMouseUp", 150, 100);
+            view.Controls.OfType<TextBox>().Single().Text = "Direct opslaan";
+
+            controller.CurrentDocument.FileName = Path.Combine(folder, "tekst.mif");
+            Assert.True(controller.SaveDocument());
+
+            using (Document saved = DocumentRepository.Load(controller.CurrentDocument.FileName))
+            {
+                Assert.Equal("Direct opslaan", Assert.Single(saved.TextItems).Text);
+            }
         }
 
         /// <summary>
@@ -184,6 +280,11 @@ namespace ImageEditor.Tests
             }
 
             return controller.DocumentViewModel.DiagramController;
+        }
+
+        private static void Mouse(Control view, string method, int x, int y)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
         private static T Find<T>(Control parent, string name) where T : Control

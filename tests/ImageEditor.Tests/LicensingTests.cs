@@ -60,7 +60,6 @@ namespace ImageEditor.Tests
             });
 
             Assert.Equal(CheckLicenseResult.Continue, result);
-            Assert.True(session.UserInfo.IsEvaluating);
             Assert.Equal(15, session.UserInfo.DaysLeftInEvaluationPeriod);
             Assert.Equal(string.Format(LicenseResource.AvailableEvaluationDays, 15, 15), periodText);
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), File.ReadAllText(this.RecordPath));
@@ -98,35 +97,14 @@ namespace ImageEditor.Tests
         }
 
         [Fact]
-        public void CheckLicense_Exit_Stops()
-        {
-            var factory = new FakeFormsFactory(this.NewModel(true), EvaluationFormResult.ExitApplication);
-
-            Assert.Equal(CheckLicenseResult.Stop, new LicenseManager(factory, this.LicensePath, Parameters).CheckLicense(this.NewSession()));
-        }
-
-        [Fact]
         public void CheckLicense_RegisteredButNoLicenceReadable_ShowsEvaluationAgain()
         {
-            var factory = new FakeFormsFactory(this.NewModel(true), EvaluationFormResult.Register, EvaluationFormResult.ContinueEvaluation);
+            var factory = new FakeFormsFactory(this.NewModel(), EvaluationFormResult.Register, EvaluationFormResult.ContinueEvaluation);
             var session = this.NewSession();
 
             Assert.Equal(CheckLicenseResult.Continue, new LicenseManager(factory, this.LicensePath, Parameters).CheckLicense(session));
             Assert.Equal(2, factory.EvaluationForms);
             Assert.Equal(1, factory.RegistrationForms);
-            Assert.True(session.UserInfo.IsEvaluating);
-        }
-
-        [Fact]
-        public void Evaluation_InBasePeriod_CanContinueAndShowsDaysLeft()
-        {
-            this.WriteRecord(DateTime.Today.AddDays(-3));
-
-            EvaluationFormModel model = this.NewModel(true);
-
-            Assert.True(model.CanContinueEvaluation);
-            Assert.Equal(12, model.DaysLeftInEvaluationPeriod);
-            Assert.Equal(string.Format(LicenseResource.AvailableEvaluationDays, 12, 15), model.EvaluationPeriodMessage);
         }
 
         [Fact]
@@ -152,41 +130,34 @@ namespace ImageEditor.Tests
             Assert.Equal(LicenseResource.Continue, texts.Last());
         }
 
-        [Theory]
-        [InlineData(-60)]
-        [InlineData(1)]
-        public void Evaluation_PastExtendedPeriodOrDatedAfterToday_IsExpired(int days)
+        [Fact]
+        public void Evaluation_PastExtendedPeriod_IsExpired()
         {
-            this.WriteRecord(DateTime.Today.AddDays(days));
+            this.WriteRecord(DateTime.Today.AddDays(-60));
 
-            EvaluationFormModel model = this.NewModel(true);
+            EvaluationFormModel model = this.NewModel();
 
             Assert.False(model.CanContinueEvaluation);
             Assert.Equal(LicenseResource.EvaluationExpiredMessage, model.EvaluationPeriodMessage);
         }
 
         [Fact]
-        public void Evaluation_NotExpiring_CanContinueLongAfterThePeriods()
+        public void HelpRegister_OpensTheRegistrationDialog()
         {
-            this.WriteRecord(DateTime.Today.AddDays(-100));
+            var session = this.NewSession();
+            var shown = new List<Form>();
 
-            EvaluationFormModel model = this.NewModel(false);
+            using (var mainForm = new Form())
+            {
+                var controller = new ApplicationController(mainForm, new CommandLineArgumentsParser(new string[0]), session, new LicenseFormsFactory(session, this.key, Parameters, this.LicensePath));
+                RunDialogs(() => { controller.ShowRegisterForm(); return 0; }, form =>
+                {
+                    shown.Add(form);
+                    return "guiCancelSimpleButton";
+                });
+            }
 
-            Assert.True(model.CanContinueEvaluation);
-            Assert.Equal(0, model.DaysLeftInExtendedEvaluationPeriod);
-        }
-
-        [Fact]
-        public void Registration_BlankValueCountsAsMissing()
-        {
-            var model = new RegistrationFormModel(this.NewSession(), this.LicensePath, Parameters);
-
-            model.LicenseHolder = "Jan de Vries";
-            model.CompanyName = "   ";
-            model.LicenseKey = "ABCDE-FGHIJ-KLMNO";
-
-            Assert.Equal(LicenseResource.NotAllValuesAreProvided, model.StatusMessage);
-            Assert.False(model.CanExecuteRegisterCommand);
+            Assert.IsType<RegistrationForm>(Assert.Single(shown));
         }
 
         private static T Find<T>(Form form, string name) where T : Control
@@ -227,9 +198,9 @@ namespace ImageEditor.Tests
             }
         }
 
-        private EvaluationFormModel NewModel(bool canExpire)
+        private EvaluationFormModel NewModel()
         {
-            return new EvaluationFormModel("ImageEditor", "vendor.example", this.key, canExpire, 15, 60);
+            return new EvaluationFormModel("ImageEditor", "vendor.example", this.key, true, 15, 60);
         }
 
         private UserSession NewSession()

@@ -67,8 +67,33 @@ namespace ImageEditor.Tests
 
             Assert.Equal(150, Convert.ToInt32(defaultMargin));
             Assert.Equal(string.Format(Resources.ImageSizeOptionsViewModelOutputSizeString, 500, 250), outputSize);
-            Assert.Equal(ok ? new Size(520, 270) : new Size(2000, 1000), controller.CurrentDocument.BackgroundImage.Size);
+            var picture = (Bitmap)controller.CurrentDocument.BackgroundImage;
+            Assert.Equal(ok ? new Size(520, 270) : new Size(2000, 1000), picture.Size);
+            // The margin is a white border around the picture.
+            Assert.Equal(ok ? Color.White.ToArgb() : Color.Red.ToArgb(), picture.GetPixel(9, 9).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), picture.GetPixel(10, 10).ToArgb());
             Assert.True(controller.CurrentDocument.NeedToSaveBackgroundImage);
+        }
+
+        [Fact]
+        public void ImageOptionsKeepTheWidthThatIsNoLongerLimited()
+        {
+            string fileName = SavePicture(800, 600);
+
+            using (new DialogHandler(form =>
+            {
+                Find<DevExpress.XtraEditors.SpinEdit>(form, "guiMarginSpinEdit").EditValue = 0m;
+                Find<DevExpress.XtraEditors.CheckEdit>(form, "guiConstrainWidthCheckEdit").EditValue = true;
+                Find<DevExpress.XtraEditors.CheckEdit>(form, "guiConstrainHeightCheckEdit").EditValue = true;
+                Find<DevExpress.XtraEditors.SpinEdit>(form, "guiMaximumWidthSpinEdit").EditValue = 400m;
+                Find<DevExpress.XtraEditors.CheckEdit>(form, "guiConstrainWidthCheckEdit").EditValue = false;
+                return DialogResult.OK;
+            }))
+            {
+                controller.NewDocument(fileName);
+            }
+
+            Assert.Equal(new Size(800, 600), controller.CurrentDocument.BackgroundImage.Size);
         }
 
         [Theory]
@@ -148,41 +173,65 @@ namespace ImageEditor.Tests
             Assert.Null(parser.GetValue("ontbreekt"));
         }
 
+        /// <summary>
+        /// The arguments as Program hands them to the main form: once the form is shown and the
+        /// licence check has let the program go on, the action opens a project or starts a new
+        /// document on a picture (after the image options), or the error is reported.
+        /// </summary>
         [Theory]
-        [InlineData("open", null, "-action:open", "-file:{0}")]
-        [InlineData("create", null, "-action:create", "/file:{0}")]
-        [InlineData(null, null)]
+        [InlineData("", null, "-action:create", "/file:{0}")]
+        [InlineData("Titel", null, "-ACTION:open", "-file:{1}")]
         [InlineData(null, "CommandLineErrorArgumentsMissing", "-file:{0}")]
         [InlineData(null, "CommandLineErrorValuesAreMissing", "-action:", "-file:{0}")]
         [InlineData(null, "CommandLineErrorFileDoesNotExist", "-action:open", "-file:{0}.ontbreekt")]
         [InlineData(null, "CommandLineErrorInvalidActionValue", "-action:Open", "-file:{0}")]
-        public void ProcessorRunsTheActionOrReportsTheError(string action, string errorName, params string[] args)
+        public void CommandLineActionRunsAfterTheLicenceCheck(string caption, string errorName, params string[] args)
         {
-            string fileName = SavePicture(10, 10);
-            var calls = new List<string>();
-            var errors = new List<string>();
-            var processor = new CommandLineArgumentsProcessor(
-                new CommandLineArgumentsParser(args.Select(a => string.Format(a, fileName)).ToArray()),
-                file => calls.Add("open " + file),
-                file => calls.Add("create " + file));
-            processor.CommandLineError += (sender, e) => errors.Add(e.ErrorMessage);
+            string picture = SavePicture(40, 30);
+            string project = Path.Combine(folder, "project.mif");
+            DocumentRepository.Save(new Document { BackgroundImage = new Bitmap(20, 10), NeedToSaveBackgroundImage = true, Caption = "Titel", FileName = project });
+            var licence = new FakeLicenseManager();
+            int dialogsBeforeCheck = -1;
+            List<string> messages;
+            Form1 form;
 
-            processor.ExecuteCommandLineCommands();
+            using (var handler = new DialogHandler(DialogResult.Cancel))
+            {
+                licence.Checking = () => dialogsBeforeCheck = handler.Answered;
+                form = new Form1(new FakeUserSession(), licence, args.Select(a => string.Format(a, picture, project)).ToArray());
+                form.Show();
+                for (int i = 0; i < 100 && dialogsBeforeCheck < 0; i++)
+                {
+                    Application.DoEvents();
+                }
 
-            Assert.Equal(action == null ? new string[0] : new[] { action + " " + fileName }, calls);
-            Assert.Equal(errorName == null ? 0 : 1, errors.Count);
+                messages = handler.Messages;
+            }
+
+            Assert.Equal(0, dialogsBeforeCheck);
+            Assert.Equal(caption, form.Controls.Find("guiCaptionTextEdit", true).SingleOrDefault()?.Text);
+            Assert.Equal(errorName == null ? 0 : 1, messages.Count);
             if (errorName != null)
             {
                 string pattern = Regex.Replace(Regex.Escape(Resources.ResourceManager.GetString(errorName)), @"\\\{\d}", ".*");
-                Assert.Matches("^" + pattern + "$", errors[0]);
+                Assert.Matches("^" + pattern + "$", messages[0]);
             }
+
+            using (new DialogHandler(DialogResult.No))
+            {
+                form.Close();
+            }
+
+            form.Dispose();
         }
 
         private string SavePicture(int width, int height)
         {
             string fileName = Path.Combine(folder, "picture.png");
             using (var bitmap = new Bitmap(width, height))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
             {
+                graphics.Clear(Color.Red);
                 bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Png);
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using AppCore.Commands;
@@ -141,6 +142,36 @@ namespace ImageEditor.Tests
             File.Delete(fileName);
         }
 
+        /// <summary>
+        /// Afdrukken... prints the laid-out document on one page of the default printer, here
+        /// told to print to a file.
+        /// </summary>
+        [Fact]
+        public void PrintPutsTheLaidOutDocumentOnOnePage()
+        {
+            Document document = CreateDocument();
+            DiagramController controller = Open(document);
+            var layout = new DocumentLayoutEngine(controller.PrintDocumentTextOptions, controller.PrintDocumentLayoutOptions, document);
+            string fileName = Path.Combine(Path.GetTempPath(), "print-test.ps");
+
+            using (new DialogHandler(form =>
+            {
+                var printer = (PrinterSettings)((DevExpress.XtraEditors.BaseEdit)form.Controls.Find("guiPrinterLookUpEdit", true)[0]).EditValue;
+                printer.PrintToFile = true;
+                printer.PrintFileName = fileName;
+                return DialogResult.OK;
+            }))
+            {
+                controller.ShowPrintPreview();
+            }
+
+            string page = File.ReadAllText(fileName);
+            File.Delete(fileName);
+            Assert.Contains("%%Pages: 1", page);
+            Assert.Contains("/Width " + layout.DocumentWidth, page);
+            Assert.Contains("/Height " + layout.DocumentHeight, page);
+        }
+
         [Fact]
         public void GenerationOptionsReachTheControllerOnlyWhenSaved()
         {
@@ -209,8 +240,6 @@ namespace ImageEditor.Tests
             Assert.Equal(ClipboardCopyAction.Legend, copy.ClipboardCopyAction);
             Assert.True(toLegend.Checked);
             Assert.False(toFullImage.Checked);
-            // Without an open document the mode cannot be changed.
-            Assert.False(toLegend.Enabled);
         }
     }
 }

@@ -9,12 +9,14 @@ namespace ImageEditor.Tests
 {
     /// <summary>
     /// Answers the modal dialogs that open while it lives with the given functions in turn and
-    /// keeps the text of message boxes; further dialogs are cancelled.
+    /// keeps the text of message boxes; further dialogs are cancelled. An answer of None leaves
+    /// the dialog to close itself.
     /// </summary>
     internal sealed class DialogHandler : IDisposable
     {
         private readonly Queue<Func<Form, DialogResult>> answers;
         private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly HashSet<Form> answered = new HashSet<Form>();
 
         public DialogHandler(params Func<Form, DialogResult>[] answers)
         {
@@ -30,6 +32,20 @@ namespace ImageEditor.Tests
 
         public int Answered { get; private set; }
 
+        /// <summary>
+        /// An answer for Mono's file dialog: types the path as the file name and presses Open or
+        /// Save, whose own questions come as the next dialogs.
+        /// </summary>
+        public static Func<Form, DialogResult> ChooseFile(string path)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.BeginInvoke((Action)((Button)dialog.AcceptButton).PerformClick);
+                return DialogResult.None;
+            };
+        }
+
         public List<string> Messages { get; } = new List<string>();
 
         public void Dispose()
@@ -39,12 +55,13 @@ namespace ImageEditor.Tests
 
         private void Timer_Tick(object sender, EventArgs e)
         {
-            Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+            Form dialog = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None && !answered.Contains(f));
             if (dialog == null)
             {
                 return;
             }
 
+            answered.Add(dialog);
             Answered++;
             // Mono draws a message box's text itself and keeps it in this field.
             FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -53,7 +70,11 @@ namespace ImageEditor.Tests
                 Messages.Add((string)text.GetValue(dialog));
             }
 
-            dialog.DialogResult = answers.Count > 0 ? answers.Dequeue()(dialog) : DialogResult.Cancel;
+            DialogResult result = answers.Count > 0 ? answers.Dequeue()(dialog) : DialogResult.Cancel;
+            if (result != DialogResult.None)
+            {
+                dialog.DialogResult = result;
+            }
         }
     }
 
@@ -72,5 +93,21 @@ namespace ImageEditor.Tests
         public IEvaluationForm CreateEvaluationForm() { return null; }
 
         public IRegistrationForm CreateRegistrationForm() { return null; }
+    }
+
+    /// <summary>
+    /// Lets the program go on, after telling the test that the licence is being checked.
+    /// </summary>
+    internal sealed class FakeLicenseManager : ILicenseManager
+    {
+        public Action Checking { get; set; }
+
+        public ILicenseFormsFactory LicenseFormsFactory { get; } = new FakeLicenseFormsFactory();
+
+        public CheckLicenseResult CheckLicense(IUserSession userSession)
+        {
+            Checking?.Invoke();
+            return CheckLicenseResult.Continue;
+        }
     }
 }
