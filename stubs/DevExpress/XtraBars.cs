@@ -17,16 +17,13 @@ namespace DevExpress.XtraBars
 {
     public enum BarDockStyle
     {
-        None,
-        Top,
-        Bottom
+        Top = 1,
+        Bottom = 2
     }
 
     [Flags]
     public enum BarCanDockStyle
     {
-        None = 0,
-        Top = 4,
         Bottom = 16
     }
 
@@ -34,30 +31,26 @@ namespace DevExpress.XtraBars
     [Flags]
     public enum BarLinkUserDefines
     {
-        None = 0,
         Caption = 1,
         PaintStyle = 4,
         Width = 8
     }
 
-    /// <summary>How a toolbar link shows its item: Standard shows only the glyph when there is one.</summary>
+    /// <summary>How a toolbar link shows its item: unless CaptionGlyph, only the glyph when there is one.</summary>
     public enum BarItemPaintStyle
     {
-        Standard,
-        CaptionGlyph
+        CaptionGlyph = 1
     }
 
     public enum BarItemVisibility
     {
-        Always,
-        Never
+        Never = 1
     }
 
     public enum BarButtonStyle
     {
-        Default,
-        DropDown,
-        Check
+        DropDown = 1,
+        Check = 2
     }
 
     /// <summary>The key combination that clicks an item while its form has the focus.</summary>

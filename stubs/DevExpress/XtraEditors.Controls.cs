@@ -11,8 +11,7 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>Kind of an editor button; only stored.</summary>
     public enum ButtonPredefines
     {
-        Glyph,
-        Combo
+        Combo = 1
     }
 
     /// <summary>A button of a button editor; the stand-in editors have their own buttons, so this is only stored.</summary>

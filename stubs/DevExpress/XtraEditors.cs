@@ -56,9 +56,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Which panel of a split container keeps its size when the container is resized.</summary>
     public enum SplitFixedPanel
     {
-        None,
-        Panel1,
-        Panel2
+        Panel1 = 1,
+        Panel2 = 2
     }
 
     /// <summary>
@@ -270,11 +269,6 @@ namespace DevExpress.XtraEditors
         {
             textBox.TextChanged += delegate { OnUserChanged(textBox.Text); OnTextChanged(EventArgs.Empty); };
             Host(textBox, properties);
-        }
-
-        public RepositoryItemTextEdit Properties
-        {
-            get { return properties; }
         }
 
         public override string Text

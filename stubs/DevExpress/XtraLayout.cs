@@ -37,9 +37,7 @@ namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType
     {
-        Default,
-        SupportHorzAlignment,
-        Custom
+        Custom = 2
     }
 
     /// <summary>Base of layout items and groups. Location and Size are the designer's, relative to the parent group.</summary>
@@ -64,7 +62,6 @@ namespace DevExpress.XtraLayout
         public Size TextSize { get; set; }
         public int TextToControlDistance { get; set; }
         public Utils.Padding Spacing { get; set; }
-        public Utils.Padding Padding { get; set; }
 
         public void BeginInit()
         {

@@ -7,12 +7,6 @@ namespace Infralution.Licensing
     /// </summary>
     public class EncryptedLicense
     {
-        public EncryptedLicense(string licenseKey, string productInfo)
-        {
-            this.LicenseKey = licenseKey;
-            this.ProductInfo = productInfo;
-        }
-
         /// <summary>
         /// The key the licence was read from.
         /// </summary>
