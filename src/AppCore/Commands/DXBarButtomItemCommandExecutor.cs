@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-
-using DevExpress.Utils;
 using DevExpress.XtraBars;
 
 namespace AppCore.Commands
@@ -31,21 +28,7 @@ namespace AppCore.Commands
 
             base.InstanceAdded(visualControl, command, manager);
 
-            barItem.Caption = command.Title;
-            // Only the first shortcut is used; None leaves the item's existing shortcut untouched.
-            if (command.Shortcuts[0] != Shortcut.None)
-            {
-                barItem.ItemShortcut = new BarShortcut(command.Shortcuts[0]);
-            }
-
-            // setup the tooltip on "mouse over"
-            SuperToolTipSetupArgs sa = new SuperToolTipSetupArgs();
-            sa.Title.Text = command.HintHeader;
-            sa.Contents.Text = command.HintBody;
-            sa.Footer.Text = command.HintFooter;
-
-            barItem.SuperTip = new SuperToolTip();
-            barItem.SuperTip.Setup(sa);
+            DXBarEditItemCommandExecutor.ShowCommand(barItem, command);
         }
 
         #endregion // Public Methods

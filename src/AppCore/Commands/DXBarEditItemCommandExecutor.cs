@@ -36,6 +36,14 @@ namespace AppCore.Commands
 
             base.InstanceAdded(visualControl, command, manager);
 
+            ShowCommand(barItem, command);
+        }
+
+        /// <summary>
+        /// Gives the bar item the command's title, first shortcut and tooltip.
+        /// </summary>
+        internal static void ShowCommand(BarItem barItem, ICommand command)
+        {
             barItem.Caption = command.Title;
             // Only the first shortcut is used; indexing assumes Shortcuts holds at least one
             // entry, and None leaves the item's existing shortcut untouched.
