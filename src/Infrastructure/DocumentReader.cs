@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using GotDotNet.XPath;
@@ -213,10 +214,12 @@ namespace ImageEditor.Infrastructure
             {
                 // GetAttribute returns null for a missing attribute, and Convert.ToSingle(null)
                 // returns 0 rather than throwing. A missing coordinate therefore loads as 0.
-                float startX = Convert.ToSingle(reader.GetAttribute("StartX"));
-                float startY = Convert.ToSingle(reader.GetAttribute("StartY"));
-                float endX = Convert.ToSingle(reader.GetAttribute("EndX"));
-                float endY = Convert.ToSingle(reader.GetAttribute("EndY"));
+                // Coordinates are culture invariant; files written before that may hold the
+                // decimal comma of the writer's culture, and the writer never groups digits.
+                float startX = Convert.ToSingle(reader.GetAttribute("StartX")?.Replace(',', '.'), CultureInfo.InvariantCulture);
+                float startY = Convert.ToSingle(reader.GetAttribute("StartY")?.Replace(',', '.'), CultureInfo.InvariantCulture);
+                float endX = Convert.ToSingle(reader.GetAttribute("EndX")?.Replace(',', '.'), CultureInfo.InvariantCulture);
+                float endY = Convert.ToSingle(reader.GetAttribute("EndY")?.Replace(',', '.'), CultureInfo.InvariantCulture);
 
                 return new Bounds(new PointF(startX, startY), new PointF(endX, endY));
 
@@ -314,11 +317,17 @@ namespace ImageEditor.Infrastructure
 
         /// <summary>
         /// Consumes up to the closing Style tag. A missing ColorSetId gives a Style built with a
-        /// null id.
+        /// null id, which the Style constructor refuses, so the file is refused.
         /// </summary>
         private static Style ReadStyle(XmlReader reader)
         {
             string colorSetId = null;
+
+            // An empty Style element has no closing tag to read up to.
+            if (reader.IsEmptyElement)
+            {
+                return new Style(colorSetId);
+            }
 
             while (reader.Read() && (reader.NodeType != XmlNodeType.EndElement || reader.Name != "Style"))
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using ImageEditor.Model;
@@ -95,12 +96,12 @@ namespace ImageEditor.Infrastructure
         private static void WriteOverlayItemElements(XmlWriter writer, OverlayItem item)
         {
             writer.WriteStartElement("Bounds");
-            // Coordinates use the current culture. The reader's Convert.ToSingle also uses the
-            // current culture, so files round-trip only between matching culture settings.
-            writer.WriteAttributeString("StartX", item.Bounds.Start.X.ToString());
-            writer.WriteAttributeString("StartY", item.Bounds.Start.Y.ToString());
-            writer.WriteAttributeString("EndX", item.Bounds.End.X.ToString());
-            writer.WriteAttributeString("EndY", item.Bounds.End.Y.ToString());
+            // Coordinates are culture invariant, as the reader reads them, so files round-trip
+            // between machines with different culture settings.
+            writer.WriteAttributeString("StartX", item.Bounds.Start.X.ToString(CultureInfo.InvariantCulture));
+            writer.WriteAttributeString("StartY", item.Bounds.Start.Y.ToString(CultureInfo.InvariantCulture));
+            writer.WriteAttributeString("EndX", item.Bounds.End.X.ToString(CultureInfo.InvariantCulture));
+            writer.WriteAttributeString("EndY", item.Bounds.End.Y.ToString(CultureInfo.InvariantCulture));
             writer.WriteEndElement();
 
             // A null style writes nothing. On load, the style then stays null.

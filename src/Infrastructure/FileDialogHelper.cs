@@ -144,9 +144,9 @@ namespace ImageEditor.Infrastructure
         public static string GetProjectOpenLocation()
         {
             // For example, with the "mif" extension the filter becomes "<ProjectFiles>|*.mif" and
-            // the default extension "*.mif".
+            // the default extension "mif".
             string fileName = GetOpenLocation( string.Format("{0}|*.{1}", Resources.ProjectFiles, STR_ProjectExtention), 
-                                                string.Format("*.{0}", STR_ProjectExtention), 
+                                                STR_ProjectExtention, 
                                                 lastProjectLocation);
 
             // Project open and save share one remembered folder, so saving a project also changes
@@ -166,7 +166,7 @@ namespace ImageEditor.Infrastructure
         public static string GetProjectSaveLocation()
         {
             string fileName = GetSaveLocation(string.Format("{0}|*.{1}", Resources.ProjectFiles, STR_ProjectExtention), 
-                                                string.Format("*.{0}", STR_ProjectExtention),
+                                                STR_ProjectExtention,
                                                 lastProjectLocation);
 
             if (!string.IsNullOrEmpty(fileName))

@@ -352,7 +352,10 @@ namespace ImageEditor.Presentation
         /// </summary>
         internal void ShowAboutForm()
         {            
-            new AboutBox().ShowDialog();
+            using (AboutBox aboutBox = new AboutBox())
+            {
+                aboutBox.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -399,12 +402,14 @@ namespace ImageEditor.Presentation
             });
 
             Size formSize = new Size(350, 500);
-            ContainerForm form = new ContainerForm(optionsControl, "Afbeeldingsopties", formSize) { MinimumSize = formSize, StartPosition = FormStartPosition.CenterScreen };
-            // If the dialog is cancelled the image is used unchanged, with no resize and no
-            // margin.
-            if (form.ShowDialog() == DialogResult.OK)
-            {                
-                return ImageHelper.Resize(image, imageSizeOptionsViewModel.GetOutputSize(), marginOptionsViewModel.GetMargin());
+            using (ContainerForm form = new ContainerForm(optionsControl, "Afbeeldingsopties", formSize) { MinimumSize = formSize, StartPosition = FormStartPosition.CenterScreen })
+            {
+                // If the dialog is cancelled the image is used unchanged, with no resize and no
+                // margin.
+                if (form.ShowDialog() == DialogResult.OK)
+                {                
+                    return ImageHelper.Resize(image, imageSizeOptionsViewModel.GetOutputSize(), marginOptionsViewModel.GetMargin());
+                }
             }
 
             return image;

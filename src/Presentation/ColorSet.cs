@@ -134,9 +134,12 @@ namespace ImageEditor.Presentation
                 for (int i = 0; i < this.Count; i++)
                 {
                     ColorCombination colorCombination = this[i];
-                    graphics.FillRectangle(new SolidBrush(colorCombination.Color1), i * singleImageSize, 0, singleImageSize, singleImageSize);
-                    graphics.FillRectangle(new SolidBrush(colorCombination.Color2), (i * singleImageSize) + 1, 1, singleImageSize - 2, singleImageSize - 2);
-                    graphics.FillRectangle(new SolidBrush(colorCombination.Color1), (i * singleImageSize) + 2, 2, singleImageSize - 4, singleImageSize - 4);
+                    using (SolidBrush brush1 = new SolidBrush(colorCombination.Color1), brush2 = new SolidBrush(colorCombination.Color2))
+                    {
+                        graphics.FillRectangle(brush1, i * singleImageSize, 0, singleImageSize, singleImageSize);
+                        graphics.FillRectangle(brush2, (i * singleImageSize) + 1, 1, singleImageSize - 2, singleImageSize - 2);
+                        graphics.FillRectangle(brush1, (i * singleImageSize) + 2, 2, singleImageSize - 4, singleImageSize - 4);
+                    }
                 }
             }
 

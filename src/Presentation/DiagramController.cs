@@ -436,9 +436,11 @@ namespace ImageEditor.Presentation
           {
             try
             {
-              var resizedImage = ImageHelper.Resize(newImage, exporterViewModel.ExportOptionsViewModel.ImageSizeOptionsViewModel.GetOutputSize());
-              var quality = exporterViewModel.ExportOptionsViewModel.ImageFormatOptionsViewModel.Quality;
-              ImageHelper.SaveImagesAs(resizedImage, fileName, imageSaveFormat, quality);
+              using (var resizedImage = ImageHelper.Resize(newImage, exporterViewModel.ExportOptionsViewModel.ImageSizeOptionsViewModel.GetOutputSize()))
+              {
+                var quality = exporterViewModel.ExportOptionsViewModel.ImageFormatOptionsViewModel.Quality;
+                ImageHelper.SaveImagesAs(resizedImage, fileName, imageSaveFormat, quality);
+              }
             }
             catch
             {

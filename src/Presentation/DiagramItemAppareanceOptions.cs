@@ -149,9 +149,12 @@ namespace ImageEditor.Presentation
         private static string GetDefaultFontName()
         {
             // Calibri is used when installed; otherwise Arial is the fallback.
-            if (new System.Drawing.Text.InstalledFontCollection().Families.Any(x => x.Name == "Calibri"))
+            using (var fonts = new System.Drawing.Text.InstalledFontCollection())
             {
-                return "Calibri";
+                if (fonts.Families.Any(x => x.Name == "Calibri"))
+                {
+                    return "Calibri";
+                }
             }
 
             return "Arial";

@@ -133,7 +133,7 @@ namespace ImageEditor.Presentation {
             // Bottom.
             float captionTopOffset = (layoutOptions.CaptionVerticalPosition == LayoutVerticalPosition.Bottom) ? 0 : (captionHeight);
             float descriptionTopOffset = (layoutOptions.DescriptionVerticalPosition == LayoutVerticalPosition.Bottom) ? 0 : (descriptionHeight);
-            ImageBounds = new Bounds(new PointF(left, captionTopOffset + descriptionTopOffset), new PointF(left + DocumentWidth, captionTopOffset + descriptionTopOffset + imageHeight));
+            ImageBounds = new Bounds(new PointF(left, captionTopOffset + descriptionTopOffset), new PointF(left + imageWidth, captionTopOffset + descriptionTopOffset + imageHeight));
         }
 
         /// <summary>

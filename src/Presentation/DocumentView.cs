@@ -23,7 +23,9 @@ namespace ImageEditor.Presentation
 
             guiDocumentSplitContainerControl.Panel2.Controls.Add(new PropertiesView(this.viewModel.PropertiesViewModel) { Dock = DockStyle.Fill });
 
-            barManager = new BarManager();
+            // The bar manager joins the components, so it is disposed with the view.
+            components = new System.ComponentModel.Container();
+            barManager = new BarManager(components);
             // The control has no parent yet, so FindForm returns null here; the popup handler sets
             // the form again before each show.
             barManager.Form = FindForm();

@@ -54,7 +54,7 @@ namespace ImageEditor.Presentation
     /// <param name="legendColor">The color of the legend.</param>
     public void PaintLegend(ImageEditor.Model.Bounds bounds, Font legendFont, Color legendColor)
     {
-      // With no numbered labels the legend layer is left untouched, so any legend painted earlier
+      // With no numbered labels the legend layer is only emptied, so no legend painted earlier
       // stays visible.
       if (DomainDocument.NumberedLabels.Count > 0)
       {
@@ -124,6 +124,10 @@ namespace ImageEditor.Presentation
         }
 
         DiagramPainter.DiagramDocument.EventSinkService.Resume();
+      }
+      else
+      {
+        DiagramPainter.GetLayerByName(STR_LegendLayerName).RemoveAllChildren();
       }
     }
 

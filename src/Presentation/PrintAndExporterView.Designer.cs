@@ -29,6 +29,12 @@ namespace ImageEditor.Presentation
         this.components.Dispose();
       }
 
+      // The picture box does not dispose the last preview bitmap it shows.
+      if (disposing && (this.guiPreviewPictureBox.Image != null))
+      {
+        this.guiPreviewPictureBox.Image.Dispose();
+      }
+
       base.Dispose(disposing);
     }
 

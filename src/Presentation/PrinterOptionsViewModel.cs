@@ -157,9 +157,9 @@ namespace ImageEditor.Presentation
 
             if ((defaultPrinterSettings != null) && (defaultPrinterSettings.IsValid))
             {
-                // First throws if the default printer was dropped as invalid above, or is missing
-                // from the list, so construction fails in that case.
-                SelectedPrinterSettings = this.AvailablePrinters.First(x => x.Name == defaultPrinterSettings.PrinterName).Settings;
+                // A default printer that was dropped as invalid above, or is missing from the
+                // list, leaves no printer selected.
+                SelectedPrinterSettings = this.AvailablePrinters.FirstOrDefault(x => x.Name == defaultPrinterSettings.PrinterName)?.Settings;
             }
         }
 

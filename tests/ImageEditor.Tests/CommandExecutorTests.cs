@@ -42,6 +42,11 @@ namespace ImageEditor.Tests
             Assert.True(item.Down);
             command.SetChecked(false, manager);
             Assert.False(item.Down);
+
+            manager.RemoveCommandInstance(item, "cmdSave");
+            manager.AddCommandInstance(item, "cmdSave");
+            item.PerformClick();
+            Assert.Equal(2, command.Executed);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -49,7 +50,17 @@ namespace ImageEditor.Tests
             document.TextItems.Add(text);
             document.Arrows.Add(arrow);
 
-            DocumentRepository.Save(document);
+            // Saved where the decimal separator is a comma, the file opens the same elsewhere.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
+            try
+            {
+                DocumentRepository.Save(document);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.False(document.NeedToSaveBackgroundImage);
 
             using (Document opened = DocumentRepository.Load(document.FileName))
@@ -72,10 +83,19 @@ namespace ImageEditor.Tests
                 DocumentRepository.Save(opened);
             }
 
-            using (Document reopened = DocumentRepository.Load(document.FileName))
+            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
+            try
             {
-                Assert.Equal("Andere titel", reopened.Caption);
-                Assert.Equal(new Size(30, 20), reopened.BackgroundImage.Size);
+                using (Document reopened = DocumentRepository.Load(document.FileName))
+                {
+                    Assert.Equal("Andere titel", reopened.Caption);
+                    Assert.Equal(new Size(30, 20), reopened.BackgroundImage.Size);
+                    Assert.Equal(new PointF(5.5f, 6), reopened.TextItems[0].Bounds.Start);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
             }
         }
 
@@ -126,11 +146,23 @@ namespace ImageEditor.Tests
         [InlineData("<Document><NumberedLabels><NumberedLabel Id=\"{0}\"><Text>a</Text></NumberedLabel></NumberedLabels></Document>")]
         [InlineData("<Document><TextItems><TextItem><Bounds StartX=\"1\" StartY=\"1\" EndX=\"2\" EndY=\"2\" /></TextItem></TextItems></Document>")]
         [InlineData("<Document><NumberedLabels><NumberedLabel Id=\"{0}\"><Bounds StartX=\"x\" StartY=\"1\" EndX=\"2\" EndY=\"2\" /></NumberedLabel></NumberedLabels></Document>")]
+        [InlineData("<Document><TextItems><TextItem Id=\"{0}\"><Bounds StartX=\"1\" StartY=\"1\" EndX=\"2\" EndY=\"2\" /><Style /></TextItem><TextItem Id=\"{0}\"><Bounds StartX=\"1\" StartY=\"1\" EndX=\"2\" EndY=\"2\" /><Style><ColorSetId>T1</ColorSetId></Style></TextItem></TextItems></Document>")]
         public void ReaderRejectsItemWithoutBoundsOrWithBadValue(string xml)
         {
             var stream = new MemoryStream(Encoding.UTF8.GetBytes(string.Format(xml, Guid.NewGuid())));
 
             Assert.Throws<DocumentReaderException>(() => DocumentReader.Read(new Document(), stream));
+        }
+
+        [Fact]
+        public void ReaderTakesTheDecimalCommaOfOlderFiles()
+        {
+            string xml = "<Document><TextItems><TextItem Id=\"{0}\"><Bounds StartX=\"5,5\" StartY=\"6\" EndX=\"70\" EndY=\"80\" /></TextItem></TextItems></Document>";
+            var document = new Document();
+
+            DocumentReader.Read(document, new MemoryStream(Encoding.UTF8.GetBytes(string.Format(xml, Guid.NewGuid()))));
+
+            Assert.Equal(new PointF(5.5f, 6), document.TextItems[0].Bounds.Start);
         }
 
         [Fact]

@@ -84,6 +84,7 @@ namespace ImageEditor.Tests
             Assert.Equal(legendStart, engine.LegendBounds.Start.X);
             Assert.Equal(legendStart + 100, engine.LegendBounds.End.X);
             Assert.Equal(imageStart, engine.ImageBounds.Start.X);
+            Assert.Equal(imageStart + 400, engine.ImageBounds.End.X);
         }
 
         [Fact]

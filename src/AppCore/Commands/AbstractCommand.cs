@@ -89,7 +89,7 @@ namespace AppCore.Commands
 			}
 
 			// A control bound twice is ignored, so the executor's InstanceAdded runs once per
-			// control.
+			// binding.
 			if (CommandInstances.Contains(visualControl))
 			{
 				return;

@@ -55,9 +55,9 @@ namespace AppCore.Commands
                 throw new ArgumentNullException("command", "command is null.");
             }
 
-            // Dictionary.Add throws ArgumentException if the same control is registered twice, so
-            // each control maps to exactly one command.
-            Instances.Add(visualControl, command); // store instance<->control relation
+            // A control bound again, after it was unbound or for another command, maps to the
+            // last command it was bound to, so each control maps to exactly one command.
+            Instances[visualControl] = command; // store instance<->control relation
         }
 
         /// <summary>

@@ -24,6 +24,7 @@ namespace AppCore.Commands
         public override void InstanceAdded(object visualControl, ICommand command, ICommandManager manager)
         {
             BarButtonItem barItem = (BarButtonItem)visualControl;
+            barItem.ItemClick -= ItemClick; // one handler for an item that is bound again
             barItem.ItemClick += ItemClick; // hook the event
 
             base.InstanceAdded(visualControl, command, manager);

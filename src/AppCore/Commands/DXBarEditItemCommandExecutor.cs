@@ -30,8 +30,9 @@ namespace AppCore.Commands
             // The cast throws InvalidCastException for anything other than a BarEditItem, before
             // the event is hooked or the control is stored.
             BarEditItem barItem = (BarEditItem)visualControl;
-            // Hooked before registration, so if the base call throws for a null command or a
-            // duplicate control, the handler stays attached anyway.
+            // Hooked before registration, so if the base call throws for a null command, the
+            // handler stays attached anyway. Unhooking first keeps one handler for a rebound item.
+            barItem.EditValueChanged -= EditValueChanged;
             barItem.EditValueChanged += EditValueChanged; // hook the event
 
             base.InstanceAdded(visualControl, command, manager);

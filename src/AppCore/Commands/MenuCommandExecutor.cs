@@ -23,6 +23,7 @@ namespace AppCore.Commands
         public override void InstanceAdded(object visualControl, ICommand command, ICommandManager manager)
         {
             MenuItem menuItem = (MenuItem)visualControl;
+            menuItem.Click -= menuItem_Click; // one handler for an item that is bound again
             menuItem.Click += menuItem_Click;
 
             base.InstanceAdded(visualControl, command, manager);
