@@ -212,14 +212,10 @@ namespace ImageEditor.Infrastructure
         {
             try
             {
-                // GetAttribute returns null for a missing attribute, and Convert.ToSingle(null)
-                // returns 0 rather than throwing. A missing coordinate therefore loads as 0.
-                // Coordinates are culture invariant; files written before that may hold the
-                // decimal comma of the writer's culture, and the writer never groups digits.
-                float startX = Convert.ToSingle(reader.GetAttribute("StartX")?.Replace(',', '.'), CultureInfo.InvariantCulture);
-                float startY = Convert.ToSingle(reader.GetAttribute("StartY")?.Replace(',', '.'), CultureInfo.InvariantCulture);
-                float endX = Convert.ToSingle(reader.GetAttribute("EndX")?.Replace(',', '.'), CultureInfo.InvariantCulture);
-                float endY = Convert.ToSingle(reader.GetAttribute("EndY")?.Replace(',', '.'), CultureInfo.InvariantCulture);
+                float startX = ReadCoordinateAttribute(reader, "StartX");
+                float startY = ReadCoordinateAttribute(reader, "StartY");
+                float endX = ReadCoordinateAttribute(reader, "EndX");
+                float endY = ReadCoordinateAttribute(reader, "EndY");
 
                 return new Bounds(new PointF(startX, startY), new PointF(endX, endY));
 
@@ -236,6 +232,17 @@ namespace ImageEditor.Infrastructure
             {
                 throw new DocumentReaderException("Error while reading Bounds of object. Missing attribute for one or more points of bounds", exception);
             }
+        }
+
+        /// <summary>
+        /// GetAttribute returns null for a missing attribute, and Convert.ToSingle(null) returns 0
+        /// rather than throwing. A missing coordinate therefore loads as 0. Coordinates are culture
+        /// invariant; files written before that may hold the decimal comma of the writer's culture,
+        /// and the writer never groups digits.
+        /// </summary>
+        private static float ReadCoordinateAttribute(XmlReader reader, string attributeName)
+        {
+            return Convert.ToSingle(reader.GetAttribute(attributeName)?.Replace(',', '.'), CultureInfo.InvariantCulture);
         }
 
         private static void ReadCaption(XmlReader reader, Document document)

@@ -51,16 +51,7 @@ namespace ImageEditor.Tests
             document.Arrows.Add(arrow);
 
             // Saved where the decimal separator is a comma, the file opens the same elsewhere.
-            CultureInfo culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
-            try
-            {
-                DocumentRepository.Save(document);
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            InDutchCulture(() => DocumentRepository.Save(document));
             Assert.False(document.NeedToSaveBackgroundImage);
 
             using (Document opened = DocumentRepository.Load(document.FileName))
@@ -83,8 +74,7 @@ namespace ImageEditor.Tests
                 DocumentRepository.Save(opened);
             }
 
-            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
-            try
+            InDutchCulture(() =>
             {
                 using (Document reopened = DocumentRepository.Load(document.FileName))
                 {
@@ -92,11 +82,7 @@ namespace ImageEditor.Tests
                     Assert.Equal(new Size(30, 20), reopened.BackgroundImage.Size);
                     Assert.Equal(new PointF(5.5f, 6), reopened.TextItems[0].Bounds.Start);
                 }
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]
@@ -218,6 +204,20 @@ namespace ImageEditor.Tests
             document.NumberedLabels.Remove(label);
 
             Assert.Equal(new[] { Guid.Empty, Guid.Empty, Guid.Empty, text.Id }, new[] { loop.StartShapeId, loop.EndShapeId, toText.StartShapeId, toText.EndShapeId });
+        }
+
+        private static void InDutchCulture(Action action)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("nl-NL");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         private static Bitmap Picture(int width, int height, Color color)
