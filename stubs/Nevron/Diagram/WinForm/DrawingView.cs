@@ -348,12 +348,10 @@ namespace Nevron.Diagram.WinForm
                 return;
             }
 
+            // The shape already holds the text: the box writes it as it is typed.
             TextBox box = editBox;
-            NTextShape shape = editedShape;
             editBox = null;
             editedShape = null;
-
-            shape.Text = box.Text;
 
             Controls.Remove(box);
             box.Font.Dispose();
