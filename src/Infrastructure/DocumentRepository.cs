@@ -81,12 +81,12 @@ namespace ImageEditor.Infrastructure
 					// These streams are disposed in the finally block below rather than with
 					// using, because the archive reads them only when SaveZip runs.
 					Stream documentStream = new MemoryStream();
-					const string STR_MimeType = null;
+					const string STR_DirectoryName = null;
 
 					DocumentWriter.Write(document, documentStream);
 					// The archive reads an added stream from its current position.
 					documentStream.Position = 0;
-					zipper.AddToZip(STR_DocumentFileName, STR_MimeType, documentStream);
+					zipper.AddToZip(STR_DocumentFileName, STR_DirectoryName, documentStream);
 
 					Stream backgroundImageStream = null;
 
@@ -97,7 +97,7 @@ namespace ImageEditor.Infrastructure
 						backgroundImageStream = new MemoryStream();
 						ImageHelper.SaveToStream(document.BackgroundImage, backgroundImageStream);
 						backgroundImageStream.Position = 0;
-						zipper.AddToZip(STR_BackgroundImageFileName, STR_MimeType, backgroundImageStream);
+						zipper.AddToZip(STR_BackgroundImageFileName, STR_DirectoryName, backgroundImageStream);
 					}
 
 					try

@@ -5,16 +5,16 @@ namespace ImageEditor.Model
     class Style
     {
         /// <summary>
-        /// A style must name a style sheet; null or empty names are rejected.
+        /// A style must name a colour set; a null or empty id is rejected.
         /// </summary>
-        public Style(string styleSheetName)
+        public Style(string colorSetId)
         {
-            if (String.IsNullOrEmpty(styleSheetName))
+            if (String.IsNullOrEmpty(colorSetId))
             {
-                throw new ArgumentException("styleSheetName is null or empty.", "styleSheetName");
+                throw new ArgumentException("colorSetId is null or empty.", "colorSetId");
             }
 
-            this.ColorSetId = styleSheetName;
+            this.ColorSetId = colorSetId;
         }
 
         public string ColorSetId { get; private set; }

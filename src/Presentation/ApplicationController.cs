@@ -253,10 +253,10 @@ namespace ImageEditor.Presentation
             // Without an image on the clipboard the open document stays.
             if (this.CanCreateNewDocumentFromClipboard() && this.DoBeforeCreateNewDocument())
             {
-                Image emfImage = EditorClipboard.GetImageFromClipboard();
-                if (emfImage != null)
+                Image clipboardImage = EditorClipboard.GetImageFromClipboard();
+                if (clipboardImage != null)
                 {
-                    this.NewDocument(emfImage);
+                    this.NewDocument(clipboardImage);
                 }
             }
         }

@@ -98,19 +98,19 @@ namespace ImageEditor.Presentation
     {
       get
       {
-        if (printDocumentOptions == null)
+        if (printDocumentTextOptions == null)
         {
           if (AppareanceOptions != null)
           {
-            printDocumentOptions = new PrintDocumentTextOptions(AppareanceOptions.DefaultFontName, AppareanceOptions.TextSize);
+            printDocumentTextOptions = new PrintDocumentTextOptions(AppareanceOptions.DefaultFontName, AppareanceOptions.TextSize);
           }
           else
           {
-            printDocumentOptions = new PrintDocumentTextOptions();
+            printDocumentTextOptions = new PrintDocumentTextOptions();
           }
         }
 
-        return printDocumentOptions;
+        return printDocumentTextOptions;
       }
     }
 
@@ -127,13 +127,13 @@ namespace ImageEditor.Presentation
       {
         if (node is NEllipseShape || node is NTextShape)
         {
-          NShape nodeBase = node as NShape;
+          NShape shape = node as NShape;
 
-          NRectangleF bounds = nodeBase.Bounds;
+          NRectangleF bounds = shape.Bounds;
           // The arrow runs straight down from the shape's centre to a point two shape heights
           // below it; for example, centre Y 50 and height 20 end at Y 90. StartShapeId ties the
           // arrow's start to the shape.
-          var arrow = new Arrow(new Bounds(new PointF(bounds.Center.X, nodeBase.Bounds.Center.Y), new PointF(nodeBase.Bounds.Center.X, (nodeBase.Bounds.Center.Y + nodeBase.Height) + nodeBase.Height))) { StartShapeId = nodeBase.UniqueId };
+          var arrow = new Arrow(new Bounds(new PointF(bounds.Center.X, shape.Bounds.Center.Y), new PointF(shape.Bounds.Center.X, (shape.Bounds.Center.Y + shape.Height) + shape.Height))) { StartShapeId = shape.UniqueId };
 
           DomainDocument.Arrows.Add(arrow);
           DiagramPainter.AddLine(arrow);
@@ -543,21 +543,21 @@ namespace ImageEditor.Presentation
 
       // UniqueId1 identifies a plug of the connecting line and UniqueId2 the point it is attached
       // to; both casts assume shape points. Single throws if the line has no matching arrow.
-      INElement startPlug1 = ActiveDocument.GetDescendantFromUniqueId(args.UniqueId1, -1);
-      NShape connectingShape = (startPlug1 as NShapePoint).Shape;
+      INElement plug = ActiveDocument.GetDescendantFromUniqueId(args.UniqueId1, -1);
+      NShape connectingShape = (plug as NShapePoint).Shape;
 
-      INElement startPlug2 = ActiveDocument.GetDescendantFromUniqueId(args.UniqueId2, -1);
-      NShape shape = (startPlug2 as NShapePoint).Shape;
+      INElement port = ActiveDocument.GetDescendantFromUniqueId(args.UniqueId2, -1);
+      NShape shape = (port as NShapePoint).Shape;
 
       Arrow arrow = DomainDocument.Arrows.Single(a => a.Id == connectingShape.UniqueId);
 
       // Which end of the arrow is linked depends on whether the connected plug is the start plug
       // or the end plug.
-      if (startPlug1 is NStartPlug)
+      if (plug is NStartPlug)
       {
         arrow.StartShapeId = shape.UniqueId;
       }
-      else if (startPlug1 is NEndPlug)
+      else if (plug is NEndPlug)
       {
         arrow.EndShapeId = shape.UniqueId;
       }
@@ -567,16 +567,16 @@ namespace ImageEditor.Presentation
     {
       DiagramReader.Read(this, DomainDocument);
 
-      INElement plugBase1 = ActiveDocument.GetDescendantFromUniqueId(args.UniqueId1, -1);
-      NShape connectingShape = (plugBase1 as NShapePoint).Shape;
+      INElement plug = ActiveDocument.GetDescendantFromUniqueId(args.UniqueId1, -1);
+      NShape connectingShape = (plug as NShapePoint).Shape;
 
       Arrow arrow = DomainDocument.Arrows.Single(a => a.Id == connectingShape.UniqueId);
 
-      if (plugBase1 is NStartPlug)
+      if (plug is NStartPlug)
       {
         arrow.StartShapeId = Guid.Empty;
       }
-      else if (plugBase1 is NEndPlug)
+      else if (plug is NEndPlug)
       {
         arrow.EndShapeId = Guid.Empty;
       }
@@ -716,7 +716,7 @@ namespace ImageEditor.Presentation
 
 
     private PrintDocumentLayoutOptions printDocumentLayoutOptions;
-    private PrintDocumentTextOptions printDocumentOptions;
+    private PrintDocumentTextOptions printDocumentTextOptions;
 
     #endregion Fields
   }

@@ -228,8 +228,8 @@ namespace ImageEditor.Presentation {
         /// The result is original over maximum, so it is 1.0 or more while the maximum setters keep
         /// their range; 800 over 400 gives 2.0.
         /// </summary>
-        private static float CalculateScale(int value1, int value2) {
-            return (Convert.ToSingle(value1) / Convert.ToSingle(value2));
+        private static float CalculateScale(int originalSize, int maximumSize) {
+            return (Convert.ToSingle(originalSize) / Convert.ToSingle(maximumSize));
         }
 
         private void CalculateScaledSize() {
