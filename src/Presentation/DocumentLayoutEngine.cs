@@ -64,9 +64,7 @@ namespace ImageEditor.Presentation {
             using (var bmp = new Bitmap(1, 1)) {
                 using (Graphics g = Graphics.FromImage(bmp)) {
                     g.TextRenderingHint = TextRenderingHint.AntiAlias;
-                    SizeF size = new SizeF();
-                    size = g.MeasureString(measureString, font, maxWidth);
-                    return size;
+                    return g.MeasureString(measureString, font, maxWidth);
                 }
             }
         }

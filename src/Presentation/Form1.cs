@@ -788,7 +788,7 @@ namespace ImageEditor.Presentation {
     }
     #endregion
 
-    public Form1() : this((IUserSession)null, null, null) {
+    public Form1() : this(null, null, null) {
     }
 
     /// <summary>

@@ -120,7 +120,7 @@ namespace ImageEditor.Presentation
         // the layout left it if the move is refused.
         if (batchTranslate.CanTranslate(bounds.Start.X - 5, bounds.Start.Y, true, true))
         {
-          batchTranslate.Translate((float)bounds.Start.X - 5, (float)bounds.Start.Y, true, true);
+          batchTranslate.Translate(bounds.Start.X - 5, bounds.Start.Y, true, true);
         }
 
         DiagramPainter.DiagramDocument.EventSinkService.Resume();

@@ -91,8 +91,8 @@ namespace ImageEditor.Presentation
 
             // The page size comes from the layout engine, so every bounds value used below must
             // fit within these dimensions.
-            printDocument.Width = (float)this.layoutEngine.DocumentWidth;
-            printDocument.Height = (float)this.layoutEngine.DocumentHeight;
+            printDocument.Width = this.layoutEngine.DocumentWidth;
+            printDocument.Height = this.layoutEngine.DocumentHeight;
 
             return printDocument;
         }

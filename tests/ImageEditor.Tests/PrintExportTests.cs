@@ -116,9 +116,9 @@ namespace ImageEditor.Tests
         }
 
         [Theory]
-        [InlineData((int) ImageSaveFormat.Png)]
-        [InlineData((int) ImageSaveFormat.Jpeg)]
-        public void ExportWritesTheLaidOutPageInTheChosenFormatAndSize(int format)
+        [InlineData(ImageSaveFormat.Png)]
+        [InlineData(ImageSaveFormat.Jpeg)]
+        public void ExportWritesTheLaidOutPageInTheChosenFormatAndSize(ImageSaveFormat format)
         {
             Document document = CreateDocument();
             DiagramController controller = Open(document);
@@ -132,12 +132,12 @@ namespace ImageEditor.Tests
                 Assert.Equal(new Size(engine.DocumentWidth, engine.DocumentHeight), page.Size);
                 // The legend is on the right, so the picture's top left pixel sits under the caption and description.
                 Assert.Equal(Color.Red.ToArgb(), page.GetPixel(2, (int) engine.ImageBounds.Start.Y + 2).ToArgb());
-                ImageHelper.SaveImagesAs(ImageHelper.Resize(page, new Size(250, 150)), fileName, (ImageSaveFormat) format, 50);
+                ImageHelper.SaveImagesAs(ImageHelper.Resize(page, new Size(250, 150)), fileName, format, 50);
             }
 
             using (Image saved = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName))))
             {
-                Assert.Equal(((ImageSaveFormat) format).ToImageFormat().Guid, saved.RawFormat.Guid);
+                Assert.Equal(format.ToImageFormat().Guid, saved.RawFormat.Guid);
                 Assert.Equal(new Size(250, 150), saved.Size);
             }
             File.Delete(fileName);
