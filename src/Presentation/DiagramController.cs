@@ -376,16 +376,16 @@ namespace ImageEditor.Presentation
       {
         if (item is NTextShape)
         {
-          (item as NTextShape).StyleSheetName = "T" + colorCombination.Id;
+          (item as NTextShape).StyleSheetName = TextItem.StrStyleSheetPrefix + colorCombination.Id;
         }
         else if (item is NLineShape)
         {
-          (item as NLineShape).StyleSheetName = "L" + colorCombination.Id;
+          (item as NLineShape).StyleSheetName = Arrow.StrStyleSheetPrefix + colorCombination.Id;
         }
         else if (item is NEllipseShape)
         {
           NEllipseShape shape = item as NEllipseShape;
-          string name = "N" + colorCombination.Id;
+          string name = NumberedLabel.StrStyleSheetPrefix + colorCombination.Id;
 
           shape.StyleSheetName = name;
 
@@ -518,7 +518,7 @@ namespace ImageEditor.Presentation
     {
       // Changing the numbering type renumbers every label in one batch and then refreshes the
       // view.
-      if (e.PropertyName == "NumberedLabelsNumberingType")
+      if (e.PropertyName == Document.StrNumberedLabelsNumberingTypePropertyName)
       {
         ActiveDocument.BeginInit();
 

@@ -20,18 +20,18 @@ namespace ImageEditor.Presentation
             // The stored value is the chosen item's Position, not its Caption, per the designer's
             // ValueMember. Property names are strings, so renaming one in LayoutOptions fails only
             // at run time.
-            guiCaptionPositionLookupEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "CaptionVerticalPosition"));
-            guiShowCaptionCheckEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "ShowCaption"));
+            guiCaptionPositionLookupEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrCaptionVerticalPositionPropertyName));
+            guiShowCaptionCheckEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrShowCaptionPropertyName));
 
             guiDescriptionPositionLookUpEdit.Properties.DataSource = viewModel.VerticalPositions;
-            guiDescriptionPositionLookUpEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "DescriptionVerticalPosition"));
-            guiShowDescriptionCheckEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "ShowDescription"));
+            guiDescriptionPositionLookUpEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrDescriptionVerticalPositionPropertyName));
+            guiShowDescriptionCheckEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrShowDescriptionPropertyName));
 
             guiLegendPositionLookUpEdit.Properties.DataSource = viewModel.HorizontalPositions;
-            guiLegendPositionLookUpEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "LegendHorizontalPosition"));
+            guiLegendPositionLookUpEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrLegendHorizontalPositionPropertyName));
             // The designer limits this editor to whole numbers from 50 to 9999.
-            guiLegendWidthTextEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "LegendWidth"));
-            guiShowLegendCheckEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, "ShowLegend"));
+            guiLegendWidthTextEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrLegendWidthPropertyName));
+            guiShowLegendCheckEdit.DataBindings.Add(new Binding(StrEditValuePropertyName, viewModel.LayoutOptions, PrintDocumentLayoutOptions.StrShowLegendPropertyName));
         }
 
         private const string StrEditValuePropertyName = "EditValue";

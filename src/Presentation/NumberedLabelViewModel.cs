@@ -189,7 +189,7 @@ namespace ImageEditor.Presentation
         {
             // Compared by string, so this has to match the document's property name exactly or
             // numbering changes go unnoticed.
-            if (e.PropertyName == "NumberedLabelsNumberingType")
+            if (e.PropertyName == Document.StrNumberedLabelsNumberingTypePropertyName)
             {
                 OnLabelNumberingTypeChanged(EventArgs.Empty);
             }

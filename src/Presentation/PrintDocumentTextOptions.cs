@@ -43,7 +43,7 @@ namespace ImageEditor.Presentation {
         /// <summary>
         /// Equivalent to passing the StrDefaultFontName and FloatDefaultFontSize values.
         /// </summary>
-        public PrintDocumentTextOptions() : this("Arial", 12f) {}
+        public PrintDocumentTextOptions() : this(StrDefaultFontName, FloatDefaultFontSize) {}
 
         /// <summary>
         /// The caption uses the given size; description and legend fonts get two thirds of it, so
