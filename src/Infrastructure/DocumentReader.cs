@@ -315,8 +315,8 @@ namespace ImageEditor.Infrastructure
 
         private static void ReadNumberedLabelNumberingType(XmlReader reader, Document document)
         {
-            // Parsing is case-sensitive and throws ArgumentException for unknown names. That
-            // exception is not wrapped by Read.
+            // Parsing is case-sensitive and throws ArgumentException for unknown names, which Read
+            // wraps.
             document.NumberedLabelsNumberingType =
                 (NumberedLabelNumberingType)
                     Enum.Parse(typeof (NumberedLabelNumberingType), reader.ReadString());

@@ -52,8 +52,8 @@ namespace ImageEditor.Presentation
 
             MainForm = mainform;
             
-            // OpenDocument and NewDocument are handed over as method groups, so command-line
-            // handling goes through the same close-and-ask flow as the menus.
+            // OpenDocument and NewDocument are handed over as method groups: NewDocument closes the
+            // open document and asks first, as the menus do; OpenDocument loads straight away.
             this.commandLineProcessor = new CommandLineArgumentsProcessor(parser, this.OpenDocument, this.NewDocument);
             this.commandLineProcessor.CommandLineError += this.CommandLineProcessor_CommandLineError;
 

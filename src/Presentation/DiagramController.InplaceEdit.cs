@@ -8,8 +8,8 @@ namespace ImageEditor.Presentation
 
 
     /// <summary>
-    /// Opens in-place text editing on the shape in the view; the typed text is written to the shape
-    /// when editing ends.
+    /// Opens in-place text editing on the shape in the view; the text is written to the shape as it
+    /// is typed.
     /// </summary>
     private void StartInplaceEdit(NShape shape)
     {

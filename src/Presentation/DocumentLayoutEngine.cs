@@ -76,8 +76,8 @@ namespace ImageEditor.Presentation {
             }
             // With the caption at the bottom, it starts below the image.
             float top = (layoutOptions.CaptionVerticalPosition == LayoutVerticalPosition.Top) ? 0 : imageHeight;
-            // A top description does not push a bottom caption down, but a bottom description adds
-            // its height above the caption.
+            // A top description pushes a bottom caption down by its height; a bottom description
+            // goes under the caption.
             float topOffset = ((layoutOptions.CaptionVerticalPosition == LayoutVerticalPosition.Bottom) && (layoutOptions.DescriptionVerticalPosition == LayoutVerticalPosition.Top)) ? descriptionHeight : 0;
             CaptionBounds = new Bounds(new PointF(0, top + topOffset), new PointF(DocumentWidth, top + topOffset + captionHeight));
         }

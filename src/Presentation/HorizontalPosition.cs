@@ -3,7 +3,7 @@ using Nevron.Diagram;
 namespace ImageEditor.Presentation
 {
     /// <summary>
-    /// <see cref="HorizontalPosition"/> represents a horizontal position and its caption for a <see cref="NumberedLabel"/>.
+    /// <see cref="HorizontalPosition"/> represents a horizontal position and its caption for the legend.
     /// </summary>
     internal class HorizontalPosition : Position
     {
@@ -14,8 +14,7 @@ namespace ImageEditor.Presentation
         /// <param name="position">The value of this position.</param>
         public HorizontalPosition(string caption, LayoutHorizontalPosition position)
         {
-            // The caption is what the user sees; Position is the Nevron value applied to the
-            // label.
+            // The caption is what the user sees; Position is the side of the layout it stands for.
             this.Caption = caption;
             this.Position = position;            
         }

@@ -150,9 +150,8 @@ namespace ImageEditor.Presentation {
                 // seeds the maximum, which starts at zero, with the full height.
                 if(MaximumHeight == 0
                     || MaximumHeight > OriginalHeight) {
-                    // This runs before the original width and height are both set, but the
-                    // recalculation it triggers is suppressed by stopCalculationActualSize during
-                    // SetOriginalSize.
+                    // The recalculation this triggers is suppressed by stopCalculationActualSize
+                    // during SetOriginalSize.
                     MaximumHeight = OriginalHeight;
                 }
             }

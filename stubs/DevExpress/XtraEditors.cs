@@ -309,7 +309,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A number box with spin buttons; EditValue is a decimal kept within MinValue and MaxValue.</summary>
+    /// <summary>A number box with spin buttons; EditValue is a decimal, shown within MinValue and MaxValue.</summary>
     public class SpinEdit : BaseEdit
     {
         private readonly NumericUpDown numeric = new NumericUpDown();

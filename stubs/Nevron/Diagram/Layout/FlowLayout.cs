@@ -66,7 +66,7 @@ namespace Nevron.Diagram.Layout
     /// Places shapes in rows of MaxOrdinal cells, left to right, the first column Margin units in
     /// from the origin, so a block moved up to that far left of its place still shows whole. A
     /// column is as wide as its widest shape and a row as high as its tallest; the content sits at
-    /// the near (top left) corner of its cell; rows and columns are HorizontalSpacing and
+    /// the near (top left) corner of its cell; columns are HorizontalSpacing and rows
     /// VerticalSpacing apart.
     /// </summary>
     public class NFlowLayout
